@@ -1,0 +1,210 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO.Ports;
+
+namespace ZenvoVel
+{
+	public partial class SoftServo_B10CH_EN : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.HScrollBar HSB_PCH1;
+		private System.Windows.Forms.Label Back_PCH1;
+		private System.Windows.Forms.Label Index_PCH1;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.Label Index_PCH3;
+		private System.Windows.Forms.HScrollBar HSB_PCH3;
+		private System.Windows.Forms.Label Back_PCH3;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.HScrollBar HSB_PCH2;
+		private System.Windows.Forms.Label Back_PCH2;
+		private System.Windows.Forms.Label label10;
+		private System.Windows.Forms.Label Index_PCH10;
+		private System.Windows.Forms.HScrollBar HSB_PCH10;
+		private System.Windows.Forms.Label Back_PCH10;
+		private System.Windows.Forms.Label label9;
+		private System.Windows.Forms.Label Index_PCH9;
+		private System.Windows.Forms.HScrollBar HSB_PCH9;
+		private System.Windows.Forms.Label Back_PCH9;
+		private System.Windows.Forms.Label label8;
+		private System.Windows.Forms.Label Index_PCH8;
+		private System.Windows.Forms.HScrollBar HSB_PCH8;
+		private System.Windows.Forms.Label Back_PCH8;
+		private System.Windows.Forms.Label label7;
+		private System.Windows.Forms.Label Index_PCH7;
+		private System.Windows.Forms.HScrollBar HSB_PCH7;
+		private System.Windows.Forms.Label Back_PCH7;
+		private System.Windows.Forms.Label label6;
+		private System.Windows.Forms.Label Index_PCH6;
+		private System.Windows.Forms.HScrollBar HSB_PCH6;
+		private System.Windows.Forms.Label Back_PCH6;
+		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.Label Index_PCH5;
+		private System.Windows.Forms.HScrollBar HSB_PCH5;
+		private System.Windows.Forms.Label Back_PCH5;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label Index_PCH4;
+		private System.Windows.Forms.HScrollBar HSB_PCH4;
+		private System.Windows.Forms.Label Back_PCH4;
+		private System.Windows.Forms.Label Banner;
+		private System.Windows.Forms.TextBox Text_PCH1;
+		private System.Windows.Forms.TextBox Text_PCH10;
+		private System.Windows.Forms.TextBox Text_PCH9;
+		private System.Windows.Forms.TextBox Text_PCH8;
+		private System.Windows.Forms.TextBox Text_PCH7;
+		private System.Windows.Forms.TextBox Text_PCH6;
+		private System.Windows.Forms.TextBox Text_PCH5;
+		private System.Windows.Forms.TextBox Text_PCH4;
+		private System.Windows.Forms.TextBox Text_PCH3;
+		private System.Windows.Forms.TextBox Text_PCH2;
+		private System.Windows.Forms.Label Index_PCH2;
+		private System.Windows.Forms.GroupBox groupBox2;
+		private System.Windows.Forms.TextBox Text_SCH10;
+		private System.Windows.Forms.TextBox Text_SCH9;
+		private System.Windows.Forms.TextBox Text_SCH8;
+		private System.Windows.Forms.TextBox Text_SCH7;
+		private System.Windows.Forms.TextBox Text_SCH6;
+		private System.Windows.Forms.TextBox Text_SCH5;
+		private System.Windows.Forms.TextBox Text_SCH4;
+		private System.Windows.Forms.TextBox Text_SCH3;
+		private System.Windows.Forms.TextBox Text_SCH2;
+		private System.Windows.Forms.TextBox Text_SCH1;
+		private System.Windows.Forms.Label label20;
+		private System.Windows.Forms.Label Index_SCH10;
+		private System.Windows.Forms.HScrollBar HSB_SCH10;
+		private System.Windows.Forms.Label Back_SCH10;
+		private System.Windows.Forms.Label label19;
+		private System.Windows.Forms.Label Index_SCH9;
+		private System.Windows.Forms.HScrollBar HSB_SCH9;
+		private System.Windows.Forms.Label Back_SCH9;
+		private System.Windows.Forms.Label label18;
+		private System.Windows.Forms.Label Index_SCH8;
+		private System.Windows.Forms.HScrollBar HSB_SCH8;
+		private System.Windows.Forms.Label Back_SCH8;
+		private System.Windows.Forms.Label label17;
+		private System.Windows.Forms.Label Index_SCH7;
+		private System.Windows.Forms.HScrollBar HSB_SCH7;
+		private System.Windows.Forms.Label Back_SCH7;
+		private System.Windows.Forms.Label label16;
+		private System.Windows.Forms.Label Index_SCH6;
+		private System.Windows.Forms.HScrollBar HSB_SCH6;
+		private System.Windows.Forms.Label Back_SCH6;
+		private System.Windows.Forms.Label label15;
+		private System.Windows.Forms.Label Index_SCH5;
+		private System.Windows.Forms.HScrollBar HSB_SCH5;
+		private System.Windows.Forms.Label Back_SCH5;
+		private System.Windows.Forms.Label label14;
+		private System.Windows.Forms.Label Index_SCH4;
+		private System.Windows.Forms.HScrollBar HSB_SCH4;
+		private System.Windows.Forms.Label Back_SCH4;
+		private System.Windows.Forms.Label label13;
+		private System.Windows.Forms.Label Index_SCH3;
+		private System.Windows.Forms.HScrollBar HSB_SCH3;
+		private System.Windows.Forms.Label Back_SCH3;
+		private System.Windows.Forms.Label label12;
+		private System.Windows.Forms.Label Index_SCH2;
+		private System.Windows.Forms.HScrollBar HSB_SCH2;
+		private System.Windows.Forms.Label Back_SCH2;
+		private System.Windows.Forms.Label label11;
+		private System.Windows.Forms.Label Index_SCH1;
+		private System.Windows.Forms.HScrollBar HSB_SCH1;
+		private System.Windows.Forms.Label Back_SCH1;
+		private System.Windows.Forms.Button Button_Close;
+		private System.Windows.Forms.Button Button_Minimize;
+		private System.Windows.Forms.Label Back_SerialPort;
+		private System.Windows.Forms.ComboBox SerialPort;
+		private System.Windows.Forms.Label Back_BaudRate;
+		private System.Windows.Forms.TextBox Text_BaudRate;
+		private System.Windows.Forms.Label label21;
+		private System.Windows.Forms.Label Back_ID;
+		private System.Windows.Forms.Label label22;
+		private System.Windows.Forms.TextBox Text_ID;
+		private System.Windows.Forms.Label Back_PWM_Cycle;
+		private System.Windows.Forms.Label Back_PWM_Min;
+		private System.Windows.Forms.Label Back_PWM_Max;
+		private System.Windows.Forms.Label label26;
+		private System.Windows.Forms.TextBox Text_PWM_Cycle;
+		private System.Windows.Forms.Label label27;
+		private System.Windows.Forms.Label label23;
+		private System.Windows.Forms.Label label28;
+		private System.Windows.Forms.Label label29;
+		private System.Windows.Forms.Label label30;
+		private System.Windows.Forms.TextBox Text_PWM_Min;
+		private System.Windows.Forms.TextBox Text_PWM_Max;
+		private System.Windows.Forms.Label Back_WriteMode;
+		private System.Windows.Forms.Button Button_Perform;
+		private System.Windows.Forms.HScrollBar HSB_WriteMode;
+		private System.Windows.Forms.Label Messages;
+		private System.Windows.Forms.GroupBox groupBox3;
+		private System.Windows.Forms.Label Back_WriteMode_Yes;
+		private System.Windows.Forms.Label Back_WriteMode_No;
+		private System.Windows.Forms.TextBox Text_WriteMode;
+		private System.Windows.Forms.Label Back_TransmitMode_No;
+		private System.Windows.Forms.Label Back_TransmitMode_Yes;
+		private System.Windows.Forms.HScrollBar HSB_TransmitMode;
+		private System.Windows.Forms.Label Back_TransmitMode;
+		private System.Windows.Forms.TextBox Text_BaudMode;
+		private System.Windows.Forms.Label Back_BaudMode_No;
+		private System.Windows.Forms.Label Back_BaudMode_Yes;
+		private System.Windows.Forms.Label Back_BaudMode;
+		private System.Windows.Forms.HScrollBar HSB_BaudMode;
+		private System.Windows.Forms.TextBox Text_SoftStart;
+		private System.Windows.Forms.Label Back_SoftStart_No;
+		private System.Windows.Forms.Label Back_SoftStart_Yes;
+		private System.Windows.Forms.HScrollBar HSB_SoftStart;
+		private System.Windows.Forms.Label Back_SoftStart;
+		private System.Windows.Forms.Button Button_ServoCDN;
+		private System.Windows.Forms.Button Button_Factory;
+		private System.Windows.Forms.Button Button_EEPSAV;
+		private System.Windows.Forms.Button Button_Connect;
+		private System.Windows.Forms.Label label32;
+		private System.Windows.Forms.Label label33;
+		private System.Windows.Forms.Button Button_Send;
+		private System.Windows.Forms.Button Button_Return;
+		private System.Windows.Forms.TextBox Text_TransmitMode;
+		private System.Windows.Forms.Button Button_SetID;
+		private System.Windows.Forms.Button Button_ListShow;
+		private System.Windows.Forms.Button Button_ListHide;
+		private System.Windows.Forms.Button Button_Open;
+		private System.Windows.Forms.Button Button_Add;
+		private System.Windows.Forms.Button Button_Save;
+		private System.Windows.Forms.Button Button_Play;
+		private System.Windows.Forms.RichTextBox Text_List;
+		private System.Windows.Forms.Button Button_Load;
+		private System.Windows.Forms.Button Button_Update;
+		private System.Windows.Forms.Button Button_Delete;
+		private System.Windows.Forms.Button Button_Clear;
+		private System.Windows.Forms.Label Back_ListHide;
+		private System.Windows.Forms.Label Back_Index;
+		private System.Windows.Forms.Label Back_Delay;
+		private System.Windows.Forms.TextBox Text_Delay;
+		private System.Windows.Forms.Label Back_TextDelay;
+		private System.Windows.Forms.ComboBox File_List;
+		private System.Windows.Forms.Button Button_FileListClose;
+		private System.Windows.Forms.Timer Timer_ListShowHide;
+		private System.Windows.Forms.Label Text_Index;
+		private System.Windows.Forms.Label Text_HardWare;
+		private System.Windows.Forms.Label Text_SoftWare;
+		private System.Drawing.Point mouseOffset;
+		private bool isMouseDown;
+		private int ReadDelay;
+		private int WriteDelay;
+
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if(disposing && (components != null)) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
