@@ -143,7 +143,6 @@ namespace ZenvoVel
         private ComboBox CBox_LimitedIA;
         private ComboBox CBox_LimitedIB;
         private ComboBox CBox_LimitedIAB;
-        private Label label8;
         private Label label9;
         private Label label10;
         private System.Windows.Forms.Timer Timer_FlashA;
@@ -160,11 +159,6 @@ namespace ZenvoVel
         private Label Sketch_AB;
         private Label Sketch;
         private Label RegAddress;
-
-        public Booster_B24V2A5_EN()
-        {
-            InitializeComponent();
-        }
 
         /// <summary>
         /// Builds and sends a short command frame: two 0xFF sync bytes, the address byte, a length

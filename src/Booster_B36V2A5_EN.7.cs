@@ -68,5 +68,9 @@ namespace ZenvoVel
         private static byte BIT_READ  = 1;
         private static byte BIT_WRITE = 0;
         private static byte ALL_BYTES = 38;
+
+        private enum ErrorType { Sucess = 0x00, Failure = 0xFF }
+        private enum UserRegisterType : byte { CmdCont = 0x08, AutoStart = 0x0A, OverCurrent = 0x0B }
+        private enum SwitchType : byte { OFF = 0x00, ON = 0x01 }
 	}
 }

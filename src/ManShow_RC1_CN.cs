@@ -330,7 +330,6 @@ namespace ZenvoVel
         private bool isMouseDown = false;
         private int ReadDelay = 0;
         private int WriteDelay = 0;
-        private System.ComponentModel.IContainer components = null;
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
