@@ -372,13 +372,12 @@ namespace ZenvoVel
 					if(Parameter.ControlMode == 0 || Parameter.ControlMode == 4||
 				   	   Parameter.ControlMode == 10 || Parameter.ControlMode == 14)
 					{
-						// In these modes the slider is centred on VELOCITY_STOP_LC and both
-						// directions slow the animation as they approach it. Above it, the
-						// interval is 40 + v, so v = 250 gives 290 ms. Below it, the interval is
-						// 290 - v, so v = 0 also gives 290 ms.
-						if(Parameter.VelocityA >= VELOCITY_STOP_LC)
+						// In these modes the slider is centred on VELOCITY_STOP_LC and speed grows
+						// in both directions away from it, so the interval shrinks as the value
+						// moves away from the stop point.
+						if(Parameter.VelocityA < VELOCITY_STOP_LC)
 							FlashIntervalA = 40 + Parameter.VelocityA;
-						else if(Parameter.VelocityA <= VELOCITY_STOP_LC)
+						else if(Parameter.VelocityA > VELOCITY_STOP_LC)
 							FlashIntervalA = 290 - Parameter.VelocityA;
 					}
 					else
@@ -390,9 +389,9 @@ namespace ZenvoVel
 					if(Parameter.ControlMode == 0 || Parameter.ControlMode == 4||
 				   	   Parameter.ControlMode == 10 || Parameter.ControlMode == 14)
 					{
-						if(Parameter.VelocityB >= VELOCITY_STOP_LC)
+						if(Parameter.VelocityB < VELOCITY_STOP_LC)
 							FlashIntervalB = 40 + Parameter.VelocityB;
-						else if(Parameter.VelocityB <= VELOCITY_STOP_LC)
+						else if(Parameter.VelocityB > VELOCITY_STOP_LC)
 							FlashIntervalB = 290 - Parameter.VelocityB;
 					}
 					else
@@ -404,9 +403,9 @@ namespace ZenvoVel
 					if(Parameter.ControlMode == 1 || Parameter.ControlMode == 5 ||
 				   	   Parameter.ControlMode == 11 || Parameter.ControlMode == 15)
 					{
-						if(Parameter.VelocityAB >= VELOCITY_STOP_LC)
+						if(Parameter.VelocityAB < VELOCITY_STOP_LC)
 							FlashIntervalAB = 40 + Parameter.VelocityAB;
-						else if(Parameter.VelocityAB <= VELOCITY_STOP_LC)
+						else if(Parameter.VelocityAB > VELOCITY_STOP_LC)
 							FlashIntervalAB = 290 - Parameter.VelocityAB;
 					}
 					else

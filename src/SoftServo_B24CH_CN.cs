@@ -26,26 +26,26 @@ namespace ZenvoVel
         private System.Windows.Forms.TextBox Text_SoftStart;
         private System.Windows.Forms.Label Back_SoftStart_No;
         private System.Windows.Forms.Label Back_SoftStart_Yes;
-        private System.Windows.Forms.HScrollBar HSB_SoftStart;
+        private System.Windows.Forms.HScrollBar HSB_SoftStart;           //切换软启动方式滑条
         private System.Windows.Forms.Label Back_SoftStart;
         private System.Windows.Forms.TextBox Text_BaudMode;
         private System.Windows.Forms.Label Back_BaudMode_No;
         private System.Windows.Forms.Label Back_BaudMode_Yes;
-        private System.Windows.Forms.HScrollBar HSB_BaudMode;
+        private System.Windows.Forms.HScrollBar HSB_BaudMode;           //切换波特率方式滑条
         private System.Windows.Forms.Label Back_BaudMode;
         private System.Windows.Forms.TextBox Text_TransmitMode;
         private System.Windows.Forms.Label Back_TransmitMode_No;
         private System.Windows.Forms.Label Back_TransmitMode_Yes;
-        private System.Windows.Forms.HScrollBar HSB_TransmitMode;
+        private System.Windows.Forms.HScrollBar HSB_TransmitMode;       //切换命令传输方式滑条
         private System.Windows.Forms.Label Back_TransmitMode;
         private System.Windows.Forms.TextBox Text_WriteMode;
-        private System.Windows.Forms.Label Back_WriteMode_No;
-        private System.Windows.Forms.Label Back_WriteMode_Yes;
+        private System.Windows.Forms.Label Back_WriteMode_No;           //启用标签
+        private System.Windows.Forms.Label Back_WriteMode_Yes;          //禁用标签
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.Label Messages;
-        private System.Windows.Forms.HScrollBar HSB_WriteMode;
+        private System.Windows.Forms.HScrollBar HSB_WriteMode;          //切换读写方式滑条
         private System.Windows.Forms.Button Button_Action;
-        private System.Windows.Forms.Label Back_WriteMode;
+        private System.Windows.Forms.Label Back_WriteMode;              //切换读写方式模式
 
         private System.Windows.Forms.TextBox Text_PWM_Max;
         private System.Windows.Forms.TextBox Text_PWM_Min;
@@ -54,17 +54,17 @@ namespace ZenvoVel
         private System.Windows.Forms.Label label28;
         private System.Windows.Forms.Label label23;
         private System.Windows.Forms.Label label27;
-        private System.Windows.Forms.TextBox Text_PWM_Cycle;
+        private System.Windows.Forms.TextBox Text_PWM_Cycle;            //PWM周期
         private System.Windows.Forms.Label label26;
         private System.Windows.Forms.Label Back_PWM_Max;
         private System.Windows.Forms.Label Back_PWM_Min;
-        private System.Windows.Forms.Label Back_PWM_Cycle;
-        private System.Windows.Forms.TextBox Text_ID;
+        private System.Windows.Forms.Label Back_PWM_Cycle;              //PWM周期
+        private System.Windows.Forms.TextBox Text_ID;                   //调整站号值
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.TextBox Text_BaudRate;
         private System.Windows.Forms.Label Back_BaudRate;
-        private System.Windows.Forms.ComboBox SerialPort;
+        private System.Windows.Forms.ComboBox SerialPort;               //DropBox串口选择排序
         private System.Windows.Forms.Label Back_SerialPort;
         private System.Windows.Forms.Button Button_Close;
         private System.Windows.Forms.Button Button_Minimize;
@@ -81,7 +81,7 @@ namespace ZenvoVel
         private System.Windows.Forms.TextBox Text_PCH3;
         private System.Windows.Forms.TextBox Text_PCH2;
         private System.Windows.Forms.TextBox Text_PCH1;
-        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label10;                     //Label索引值提示
         private System.Windows.Forms.Label Index_PCH10;
         private System.Windows.Forms.Label Back_PCH10;
         private System.Windows.Forms.Label label9;
@@ -123,8 +123,8 @@ namespace ZenvoVel
         private System.Windows.Forms.VScrollBar VSB_PCH9;
         private System.Windows.Forms.VScrollBar VSB_PCH10;
 
-        private System.Windows.Forms.TextBox Text_PCH12;
-        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.TextBox Text_PCH12;                //UpDown
+        private System.Windows.Forms.Label label31;                     //当量参数提示
         private System.Windows.Forms.Label Index_PCH12;
         private System.Windows.Forms.VScrollBar VSB_PCH12;
         private System.Windows.Forms.TextBox Text_PCH11;
@@ -141,7 +141,7 @@ namespace ZenvoVel
         private System.Windows.Forms.TextBox Text_PCH14;
         private System.Windows.Forms.TextBox Text_PCH13;
         private System.Windows.Forms.Label label37;
-        private System.Windows.Forms.Label Index_PCH20;
+        private System.Windows.Forms.Label Index_PCH20;                 //Label索引值提示
         private System.Windows.Forms.Label label39;
         private System.Windows.Forms.Label Index_PCH19;
         private System.Windows.Forms.Label label41;
@@ -158,7 +158,7 @@ namespace ZenvoVel
         private System.Windows.Forms.Label Index_PCH13;
         private System.Windows.Forms.Label Back_PCH11;
         private System.Windows.Forms.Label Back_PCH12;
-        private System.Windows.Forms.VScrollBar VSB_PCH13;
+        private System.Windows.Forms.VScrollBar VSB_PCH13;               //调整UpDown值
         private System.Windows.Forms.Label Back_PCH13;
         private System.Windows.Forms.VScrollBar VSB_PCH14;
         private System.Windows.Forms.Label Back_PCH14;
@@ -183,17 +183,17 @@ namespace ZenvoVel
         private System.Windows.Forms.Label label65;
         private System.Windows.Forms.Label Index_PCH21;
         private System.Windows.Forms.VScrollBar VSB_PCH21;
-        private System.Windows.Forms.TextBox Text_PCH24;
+        private System.Windows.Forms.TextBox Text_PCH24;                //UpDown
         private System.Windows.Forms.TextBox Text_PCH23;
-        private System.Windows.Forms.Label label67;
-        private System.Windows.Forms.Label Index_PCH24;
+        private System.Windows.Forms.Label label67;                     //Label索引值提示
+        private System.Windows.Forms.Label Index_PCH24;                 //Label索引值提示
         private System.Windows.Forms.Label label69;
         private System.Windows.Forms.Label Index_PCH23;
         private System.Windows.Forms.Label Back_PCH21;
         private System.Windows.Forms.Label Back_PCH22;
         private System.Windows.Forms.VScrollBar VSB_PCH23;
         private System.Windows.Forms.Label Back_PCH23;
-        private System.Windows.Forms.VScrollBar VSB_PCH24;
+        private System.Windows.Forms.VScrollBar VSB_PCH24;               //调整UpDown值
         private System.Windows.Forms.Label Back_PCH24;
 
         private System.Windows.Forms.GroupBox groupBox2;
@@ -206,17 +206,17 @@ namespace ZenvoVel
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label Index_SCH21;
         private System.Windows.Forms.VScrollBar VSB_SCH21;
-        private System.Windows.Forms.TextBox Text_SCH24;
+        private System.Windows.Forms.TextBox Text_SCH24;                //UpDown
         private System.Windows.Forms.TextBox Text_SCH23;
         private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.Label Index_SCH24;
+        private System.Windows.Forms.Label Index_SCH24;                 //Label索引值提示
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label Index_SCH23;
         private System.Windows.Forms.Label Back_SCH21;
         private System.Windows.Forms.Label Back_SCH22;
         private System.Windows.Forms.VScrollBar VSB_SCH23;
         private System.Windows.Forms.Label Back_SCH23;
-        private System.Windows.Forms.VScrollBar VSB_SCH24;
+        private System.Windows.Forms.VScrollBar VSB_SCH24;               //调整UpDown值
         private System.Windows.Forms.Label Back_SCH24;
 
         private System.Windows.Forms.TextBox Text_SCH12;
@@ -237,7 +237,7 @@ namespace ZenvoVel
         private System.Windows.Forms.TextBox Text_SCH14;
         private System.Windows.Forms.TextBox Text_SCH13;
         private System.Windows.Forms.Label label81;
-        private System.Windows.Forms.Label Index_SCH20;
+        private System.Windows.Forms.Label Index_SCH20;                 //Label索引值提示
         private System.Windows.Forms.Label label83;
         private System.Windows.Forms.Label Index_SCH19;
         private System.Windows.Forms.Label label85;
@@ -287,8 +287,8 @@ namespace ZenvoVel
         private System.Windows.Forms.TextBox Text_SCH5;
         private System.Windows.Forms.TextBox Text_SCH4;
         private System.Windows.Forms.TextBox Text_SCH3;
-        private System.Windows.Forms.Label label111;
-        private System.Windows.Forms.Label Index_SCH10;
+        private System.Windows.Forms.Label label111;                    //当量参数提示
+        private System.Windows.Forms.Label Index_SCH10;                 //Label索引值提示
         private System.Windows.Forms.Label label113;
         private System.Windows.Forms.Label Index_SCH9;
         private System.Windows.Forms.Label label115;

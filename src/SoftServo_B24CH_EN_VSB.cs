@@ -449,7 +449,7 @@ namespace ZenvoVel
             // command succeeds.
             if (this.Text_SoftStart.Text == "0")
             {
-                while (this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), this.CMD_BEGIN_FIGURE) != 0) ;
+                while (this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_FIGURE) != 0) ;
                 // Setting the scroll bar after the send keeps it in step when the text was changed
                 // directly. Its ValueChanged writes the same text back, which raises no further
                 // event.
@@ -458,7 +458,7 @@ namespace ZenvoVel
             }
             else
             {
-                while (this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), this.CMD_BEGIN_CUNSTOM) != 0) ;
+                while (this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_CUNSTOM) != 0) ;
                 this.HSB_SoftStart.Value = 20;
                 this.Messages.Text = "Enable the Conventional-Start mode";
             }
@@ -471,7 +471,7 @@ namespace ZenvoVel
                 this.HSB_BaudMode.Value = 0;
             else
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), this.SPID_BB) != 0) ;
+                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_BB) != 0) ;
                 this.HSB_BaudMode.Value = 20;
                 this.HSB_BaudMode.Enabled = false;
             }
@@ -483,7 +483,7 @@ namespace ZenvoVel
             // channels active.
             if (this.Text_TransmitMode.Text == "0")
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), this.SPID_DM) != 0) ;
+                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DM) != 0) ;
                 this.HSB_TransmitMode.Value = 0;
                 this.Button_Factory.Enabled = false;
                 this.Button_EEPSAV.Enabled = false;
@@ -500,7 +500,7 @@ namespace ZenvoVel
             }
             else
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), this.SPID_DC) != 0) ;
+                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DC) != 0) ;
                 this.HSB_TransmitMode.Value = 20;
                 this.Button_Factory.Enabled = true;
                 this.Button_EEPSAV.Enabled = true;
@@ -526,7 +526,7 @@ namespace ZenvoVel
             // is retried until it returns 0.
             if (this.Text_WriteMode.Text == "0")
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), this.SPID_CE) != 0) ;
+                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_CE) != 0) ;
                 this.HSB_WriteMode.Value = 0;
                 this.HSB_TransmitMode.Enabled = true;
                 this.Button_Perform.Enabled = false;
@@ -534,7 +534,7 @@ namespace ZenvoVel
             }
             else
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), this.SPID_AE) != 0) ;
+                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_AE) != 0) ;
                 this.HSB_WriteMode.Value = 20;
                 // Button_Perform is not touched in this branch, so whatever state it had before
                 // stays unchanged.
@@ -548,7 +548,7 @@ namespace ZenvoVel
             // handler again, and that pass does the port work, so this pass continues with the
             // default value.
             if (this.regex.IsMatch(this.Text_BaudRate.Text) == false)
-                this.Text_BaudRate.Text = Convert.ToString(this.BaudRateDefault);
+                this.Text_BaudRate.Text = Convert.ToString(BaudRateDefault);
             // Without a port name nothing is opened. The rate stays in the text box until a port
             // is chosen and the text changes again.
             if (this.SerialPort.Text != string.Empty)
@@ -556,7 +556,7 @@ namespace ZenvoVel
                 // The port is reconfigured only when the rate is within BaudRateMin..BaudRateMax
                 // and differs from the current one. Re-entering the same rate does nothing, and an
                 // out-of-range rate leaves the text unchanged.
-                if (Convert.ToInt32(this.Text_BaudRate.Text) >= this.BaudRateMin && Convert.ToInt32(this.Text_BaudRate.Text) <= this.BaudRateMax && this.com.BaudRate != Convert.ToInt32(this.Text_BaudRate.Text))
+                if (Convert.ToInt32(this.Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(this.Text_BaudRate.Text) <= BaudRateMax && this.com.BaudRate != Convert.ToInt32(this.Text_BaudRate.Text))
                 {
                     // The port is closed before PortName and BaudRate are changed. Pending input
                     // is discarded first so bytes received at the old rate are never read at the
@@ -601,17 +601,17 @@ namespace ZenvoVel
             // IdDefault. The other handlers pass this text to Convert.ToByte, so an accepted ID
             // must also fit in a byte.
             if (this.regex.IsMatch(this.Text_ID.Text) == false)
-                this.Text_ID.Text = Convert.ToString(this.IdDefault);
+                this.Text_ID.Text = Convert.ToString(IdDefault);
             else
-                if (Convert.ToInt16(this.Text_ID.Text) < this.IdMin || Convert.ToInt16(this.Text_ID.Text) > this.IdMax)
-                this.Text_ID.Text = Convert.ToString(this.IdDefault);
+                if (Convert.ToInt16(this.Text_ID.Text) < IdMin || Convert.ToInt16(this.Text_ID.Text) > IdMax)
+                this.Text_ID.Text = Convert.ToString(IdDefault);
         }
         private void Text_PWM_Cycle_TextChanged(System.Object sender, EventArgs e)
         {
             // The PWM cycle is checked only against the regex, with no range check, and falls back
             // to PWMCycleDefault.
             if (this.regex.IsMatch(this.Text_PWM_Cycle.Text) == false)
-                this.Text_PWM_Cycle.Text = Convert.ToString(this.PWMCycleDefault);
+                this.Text_PWM_Cycle.Text = Convert.ToString(PWMCycleDefault);
         }
         /// <summary>
         /// Hovering a channel index turns it red and explains that clicking stops that channel's
