@@ -126,17 +126,18 @@ namespace ZenvoVel
             }
             else  // 选择确认退出的情况
             {
+                string FileName = Dlg_2.FileName_List.Text;
                 Dlg_2.Close();
                 Dlg_2.Dispose();
 
-                if (Dlg_2.FileName_List.Text != string.Empty) // 确认打开索引列表，且文件名不为空
+                if (FileName != string.Empty) // 确认打开索引列表，且文件名不为空
                 {
                     // The old file is deleted first so SaveFile writes a fresh file. File.Delete
                     // does nothing when the file does not exist.
-                    File.Delete(Application.StartupPath + "\\" + Dlg_2.FileName_List.Text + ".gf"); // 检查文件是否存在，有则删除再创建。
+                    File.Delete(Application.StartupPath + "\\" + FileName + ".gf"); // 检查文件是否存在，有则删除再创建。
                     // The name typed in the dialog gets ".gf" added and is saved in the program
                     // folder as plain text.
-                    Text_List.SaveFile(Application.StartupPath + "\\" + Dlg_2.FileName_List.Text + ".gf", RichTextBoxStreamType.PlainText);
+                    Text_List.SaveFile(Application.StartupPath + "\\" + FileName + ".gf", RichTextBoxStreamType.PlainText);
                     // 保存到程序目录下，文件名通过FileName_List来选定，扩展名为.gf，文件的类型由RichTextBoxStreamType.PlainText参数决定。
                 }
             }

@@ -78,15 +78,16 @@ namespace ZenvoVel
 			}
 			else
 			{
+				// The name box is read before Dispose; an empty name saves nothing.
+				string FileName = Dialog2.FileName_List.Text;
 				Dialog2.Close();
 				Dialog2.Dispose();
-				// The name box is read after Dispose; an empty name saves nothing.
-				if ((Dialog2.FileName_List.Text != string.Empty))
+				if ((FileName != string.Empty))
 				{
                     // The existing file is deleted first, so saving with the same name replaces
                     // the earlier ".gf" sequence.
-                    File.Delete(Application.StartupPath + "\\" + Dialog2.FileName_List.Text + ".gf");
-                    Text_List.SaveFile(Application.StartupPath + "\\" + Dialog2.FileName_List.Text + ".gf",
+                    File.Delete(Application.StartupPath + "\\" + FileName + ".gf");
+                    Text_List.SaveFile(Application.StartupPath + "\\" + FileName + ".gf",
                         RichTextBoxStreamType.PlainText);
 				}
 			}

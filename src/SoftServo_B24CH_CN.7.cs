@@ -317,16 +317,16 @@ namespace ZenvoVel
             }
             else
             {
-                Dialog_02.Close();
-                Dialog_02.Dispose();
-                // The name is read from the dialog's control after Dispose; the file is written to
+                // The name is read from the dialog's control before it is closed; the file is written to
                 // the startup folder with ".gf" appended to that name.
                 string FilePath = Dialog_02.FileName_List.Text;
+                Dialog_02.Close();
+                Dialog_02.Dispose();
                 if (FilePath != string.Empty)
                 {
                     //存在文件就删除
-                    File.Delete(Application.StartupPath + "\\" + Dialog_02.FileName_List.Text + ".gf");
-                    Text_List.SaveFile(Application.StartupPath + "\\" + Dialog_02.FileName_List.Text + ".gf", RichTextBoxStreamType.PlainText);
+                    File.Delete(Application.StartupPath + "\\" + FilePath + ".gf");
+                    Text_List.SaveFile(Application.StartupPath + "\\" + FilePath + ".gf", RichTextBoxStreamType.PlainText);
                 }
             }
         }

@@ -354,7 +354,7 @@ namespace ZenvoVel
         {
             string str = "";
 
-            byte[] buffer = new byte[6 + 0x2E];
+            byte[] buffer = new byte[6 + 0x30];
             buffer[0] = 0xff;
             buffer[1] = 0xff;
             buffer[2] = Convert.ToByte((Convert.ToUInt16(Text_ID.Text) << 1) + BIT_WRITE);
@@ -409,11 +409,11 @@ namespace ZenvoVel
             buffer[51] = Parameter.Velocity23;
             buffer[52] = Parameter.Velocity24;
             buffer[53] = 0;
-            for (byte i = 2; i < (6 + 0x2E - 1); ++i)
+            for (byte i = 2; i < (6 + 0x30 - 1); ++i)
             {
-                buffer[(6 + 0x2E - 1)] = (byte)((Convert.ToUInt16(buffer[(6 + 0x2E - 1)]) + Convert.ToUInt16(buffer[i])) % 0x100);
+                buffer[(6 + 0x30 - 1)] = (byte)((Convert.ToUInt16(buffer[(6 + 0x30 - 1)]) + Convert.ToUInt16(buffer[i])) % 0x100);
             }
-            buffer[(6 + 0x2E - 1)] = Convert.ToByte(0xff - buffer[(6 + 0x2E - 1)]);
+            buffer[(6 + 0x30 - 1)] = Convert.ToByte(0xff - buffer[(6 + 0x30 - 1)]);
 
             str += "255,";
             str += "255,";
@@ -468,7 +468,7 @@ namespace ZenvoVel
             str += Text_SCH22.Text.PadLeft(3, ' ') + ",";
             str += Text_SCH23.Text.PadLeft(3, ' ') + ",";
             str += Text_SCH24.Text.PadLeft(3, ' ') + ",";
-            str += buffer[(6 + 0x2E - 1)].ToString().PadLeft(3, ' ') + ";";
+            str += buffer[(6 + 0x30 - 1)].ToString().PadLeft(3, ' ') + ";";
             str += Text_Delay.Text;
 
             return str;
@@ -478,7 +478,7 @@ namespace ZenvoVel
         #region SendMotion
         private void SendDataBulk()
         {
-            byte[] buffer = new byte[6 + 0x2E];
+            byte[] buffer = new byte[6 + 0x30];
             if (Text_TransmitMode.Text == "0")
             {
                 buffer[0] = 0xff;
@@ -535,16 +535,16 @@ namespace ZenvoVel
                 buffer[51] = Parameter.Velocity23;
                 buffer[52] = Parameter.Velocity24;
                 buffer[53] = 0;
-                for (byte i = 2; i < 6 + 0x2E - 1; ++i)
+                for (byte i = 2; i < 6 + 0x30 - 1; ++i)
                 {
-                    buffer[(6 + 0x2E - 1)] = (byte)((Convert.ToUInt16(buffer[(6 + 0x2E - 1)]) + Convert.ToUInt16(buffer[i])) % 0x100);
+                    buffer[(6 + 0x30 - 1)] = (byte)((Convert.ToUInt16(buffer[(6 + 0x30 - 1)]) + Convert.ToUInt16(buffer[i])) % 0x100);
                 }
-                buffer[(6 + 0x2E - 1)] = Convert.ToByte(0xff - buffer[(6 + 0x2E - 1)]);
+                buffer[(6 + 0x30 - 1)] = Convert.ToByte(0xff - buffer[(6 + 0x30 - 1)]);
 
                 while (com.BytesToWrite > 0) ;
-                com.Write(buffer, 0, 6 + 0x2E);
-                com.Write(buffer, 0, 6 + 0x2E);
-                com.Write(buffer, 0, 6 + 0x2E);
+                com.Write(buffer, 0, 6 + 0x30);
+                com.Write(buffer, 0, 6 + 0x30);
+                com.Write(buffer, 0, 6 + 0x30);
             }
         }
         #endregion

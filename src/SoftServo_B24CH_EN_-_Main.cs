@@ -315,14 +315,15 @@ namespace ZenvoVel
             }
             else
             {
+                string FileName = dialog.FileName_List.Text;
                 dialog.Close();
                 dialog.Dispose();
-                if (dialog.FileName_List.Text != string.Empty)
+                if (FileName != string.Empty)
                 {
                     // Any existing file with the same name is removed first. File.Delete does not
                     // throw when the file is absent.
-                    File.Delete(Application.StartupPath + "\\" + dialog.FileName_List.Text + ".gf");
-                    Text_List.SaveFile(Application.StartupPath + "\\" + dialog.FileName_List.Text + ".gf", RichTextBoxStreamType.PlainText);
+                    File.Delete(Application.StartupPath + "\\" + FileName + ".gf");
+                    Text_List.SaveFile(Application.StartupPath + "\\" + FileName + ".gf", RichTextBoxStreamType.PlainText);
                 }
             }
         }
