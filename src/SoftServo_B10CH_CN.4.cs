@@ -497,14 +497,15 @@ namespace ZenvoVel
             }
             else
             {
+                string FileName = dialog_a.FileName_List.Text;
                 dialog_a.Close();
                 dialog_a.Dispose();
-                if (dialog_a.FileName_List.Text != string.Empty)
+                if (FileName != string.Empty)
                 {
                     // Deletes any file of the same name first, so saving replaces it. The .gf
                     // extension is always appended.
-                    File.Delete(Application.StartupPath + "\\" + dialog_a.FileName_List.Text + ".gf");
-                    Text_List.SaveFile(Application.StartupPath + "\\" + dialog_a.FileName_List.Text + ".gf", RichTextBoxStreamType.PlainText);
+                    File.Delete(Application.StartupPath + "\\" + FileName + ".gf");
+                    Text_List.SaveFile(Application.StartupPath + "\\" + FileName + ".gf", RichTextBoxStreamType.PlainText);
                 }
             }
         }

@@ -392,8 +392,6 @@ namespace ZenvoVel
 			}
 		}
 
-		private IContainer components = null;
-
 		/// <summary>
 		/// WM_SYSCOMMAND with SC_CLOSE (274 / 61536) exits the whole application. WM_DEVICECHANGE
 		/// with DBT_DEVICEREMOVECOMPLETE (537 / 32772) means a device was removed.
@@ -452,7 +450,7 @@ namespace ZenvoVel
 
 		private byte FlagIsComOpen = 0;
 
-		private SoftServo_B10CH_EN.ParameterType_SoftServoB10CH Parameter = default(SoftServo_B10CH_EN.ParameterType_SoftServoB10CH);
+		private ParameterType_SoftServoB10CH Parameter = default(ParameterType_SoftServoB10CH);
 
 		/// <summary>
 		/// Counts pending programmatic text changes. While it is nonzero, each channel TextChanged

@@ -304,16 +304,17 @@ namespace ZenvoVel
     		}
     		else
     		{
+    			// The name is read before Dispose. An empty name saves nothing, and ".gf" is
+    			// appended to whatever is typed.
+    			string FileName = path.FileName_List.Text;
     			path.Close();
     			path.Dispose();
-    			// The name is read after Dispose. An empty name saves nothing, and ".gf" is
-    			// appended to whatever is typed.
-    			if(path.FileName_List.Text != string.Empty)
+    			if(FileName != string.Empty)
     			{
     				// Any existing file of that name is deleted first, so saving overwrites
     				// without asking.
-    				File.Delete(Application.StartupPath + "\\" + path.FileName_List.Text + ".gf");
-    				Text_List.SaveFile(Application.StartupPath + "\\" + path.FileName_List.Text + ".gf",RichTextBoxStreamType.PlainText);
+    				File.Delete(Application.StartupPath + "\\" + FileName + ".gf");
+    				Text_List.SaveFile(Application.StartupPath + "\\" + FileName + ".gf",RichTextBoxStreamType.PlainText);
     			}
     		}
 		}
