@@ -122,7 +122,7 @@ namespace ZenvoVel
 			Messages.Text += "\r\n";
 			Messages.Text += "- - - 两种例外情况 - - -";
 			Messages.Text += "\r\n";
-			Messages.Text += "1：当“限制电流A”设置为2.5安培或5安培时，若电流超过设置值的两倍，动作时间默认为2秒";
+			Messages.Text += "1：当“限制电流B”设置为2.5安培或5安培时，若电流超过设置值的两倍，动作时间默认为2秒";
 			Messages.Text += "\r\n";
 			Messages.Text += "2：当电流超过15安培时，动作时间默认为0.2秒";
 			RegAddress.Text = "用户寄存器地址：0x14";
@@ -140,7 +140,7 @@ namespace ZenvoVel
 			Messages.Text += "\r\n";
 			Messages.Text += "- - - 两种例外情况 - - -";
 			Messages.Text += "\r\n";
-			Messages.Text += "1：当“限制电流A”设置为2.5安培或5安培时，若电流超过设置值的两倍，动作时间默认为2秒";
+			Messages.Text += "1：当“限制电流B”设置为2.5安培或5安培时，若电流超过设置值的两倍，动作时间默认为2秒";
 			Messages.Text += "\r\n";
 			Messages.Text += "2：当电流超过15安培时，动作时间默认为0.2秒";
 			RegAddress.Text = "用户寄存器地址：0x14";
