@@ -43,17 +43,11 @@ namespace ZenvoVel.Tests
         static List<byte[]> Got(Bench b, params byte[] head) =>
             b.Board.Frames().Where(f => f.Length >= head.Length && head.SequenceEqual(f.Take(head.Length))).ToList();
 
-        // Presses Connect; the form waits only ReadDelay (104 ms) for the reply, so on a busy machine it may take another press.
         static void Connect(Bench b)
         {
-            string ok = M(b, "Connect successfully", "连接成功");
-            for (int i = 0; i < 3; i++)
-            {
-                b.Board.Clear();
-                b.Click("Button_Connect");
-                if (b.Text("Messages") == ok) return;
-            }
-            Assert.Equal(ok, b.Text("Messages"));
+            b.Board.Clear();
+            b.Click("Button_Connect");
+            Assert.Equal(M(b, "Connect successfully", "连接成功"), b.Text("Messages"));
         }
 
         // Opens the window on the stand-in, runs `setup` (e.g. to change its registers) and connects.

@@ -31,7 +31,6 @@ namespace ZenvoVel.Tests
         static void Connect(Bench b)
         {
             b.Click("Button_Connect");
-            if (b.Text("Messages") != L(b, "连接成功", "Connect successfully")) b.Click("Button_Connect");   // a late reply on a busy machine
             Assert.Equal(L(b, "连接成功", "Connect successfully"), b.Text("Messages"));
         }
 

@@ -26,17 +26,11 @@ namespace ZenvoVel.Tests
             return b;
         }
 
-        // The board must answer within one ReadDelay; on a busy machine the stand-in may miss it, so a
-        // failed connect is tried again (twice at most).
         static void Connect(Bench b, bool ask = false)
         {
-            string ok = Cn(b) ? "连接成功" : "Connect successfully";
-            for (int i = 0; i < 3 && (i == 0 || b.Text("Messages") != ok); i++)
-            {
-                if (ask) Bench.Answer("Button_OK");
-                b.Click("Button_Connect");
-            }
-            Assert.Equal(ok, b.Text("Messages"));
+            if (ask) Bench.Answer("Button_OK");
+            b.Click("Button_Connect");
+            Assert.Equal(Cn(b) ? "连接成功" : "Connect successfully", b.Text("Messages"));
         }
 
         // Frames without a reply reach the stand-in a little later: waits up to 3 s for a condition.
