@@ -18,6 +18,7 @@ namespace ZenvoVel.Tests
 
         public Bench(Type window, string board, bool open = true)
         {
+            Rest();
             Board = new Board(board);
             Board.Start(Port);
             Form = (Form)Activator.CreateInstance(window);
@@ -68,13 +69,17 @@ namespace ZenvoVel.Tests
             MethodInfo raise(string name) => typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
             raise("OnMouseDown").Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
             var before = form.Location;
-            Cursor.Position = new System.Drawing.Point(Cursor.Position.X + 37, Cursor.Position.Y + 23);
+            Cursor.Position = new System.Drawing.Point(40, 40);
             Pump(200);
             raise("OnMouseMove").Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 6, 6, 0) });
             raise("OnMouseUp").Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 6, 6, 0) });
             Pump(200);
+            Rest();
             Xunit.Assert.NotEqual(before, form.Location);
         }
+
+        // Parks the pointer in the screen's corner, away from the windows, so that no hover help shows.
+        static void Rest() => Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
 
         public void Dispose()
         {
