@@ -73,8 +73,8 @@ namespace ZenvoVel.Tests
             Pump(200);
             raise("OnMouseMove").Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 6, 6, 0) });
             raise("OnMouseUp").Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 6, 6, 0) });
-            Pump(200);
             Rest();
+            Pump(200);
             Xunit.Assert.NotEqual(before, form.Location);
         }
 
