@@ -616,8 +616,8 @@ namespace ZenvoVel
             if (Text_AutoStart.Text == "0")
             {
                 // For auto-restart (register 10) the mapping is the same: "0" writes 1. On failure
-                // the text is flipped to the opposite value. That assignment raises this handler
-                // again, which then sends the opposite register value.
+                // the text and the scroll bar are flipped back to the opposite value. The handler is
+                // detached during that assignment, so it sends no register value.
                 while (CommandSetReg(Convert.ToByte(Text_ID.Text), 10, 1) != 0)
                 {
                     TimeoutCmdSend++;
@@ -625,7 +625,10 @@ namespace ZenvoVel
                     if (TimeoutCmdSend >= 3)
                     {
                         Messages.Text = "使能自动重启模式失败";
+                        Text_AutoStart.TextChanged -= Text_AutoStart_TextChanged;
                         Text_AutoStart.Text = "20";
+                        HSB_AutoStart.Value = 20;
+                        Text_AutoStart.TextChanged += Text_AutoStart_TextChanged;
 
                         return;
                     }
@@ -644,7 +647,10 @@ namespace ZenvoVel
                     if (TimeoutCmdSend >= 3)
                     {
                         Messages.Text = "使能非自动重启模式失败";
+                        Text_AutoStart.TextChanged -= Text_AutoStart_TextChanged;
                         Text_AutoStart.Text = "0";
+                        HSB_AutoStart.Value = 0;
+                        Text_AutoStart.TextChanged += Text_AutoStart_TextChanged;
 
                         return;
                     }
