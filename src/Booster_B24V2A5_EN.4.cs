@@ -533,9 +533,12 @@ namespace ZenvoVel
           if (++TimeoutCmdSend >= 3)
           {
             Messages.Text = "Failure to enable the auto-start mode";
-            // On failure the text is set to the opposite position. That change raises this handler
-            // again, which sends the other command.
+            // On failure the text and bar are set back to the opposite position without raising
+            // this handler again, so no other command is sent.
+            Text_AutoStart.TextChanged -= Text_AutoStart_TextChanged;
             Text_AutoStart.Text = "20";
+            HSB_AutoStart.Value = 20;
+            Text_AutoStart.TextChanged += Text_AutoStart_TextChanged;
             return;
           }
         }
@@ -549,7 +552,10 @@ namespace ZenvoVel
           if (++TimeoutCmdSend >= 3)
           {
             Messages.Text = "Failure to disable the auto-start mode";
+            Text_AutoStart.TextChanged -= Text_AutoStart_TextChanged;
             Text_AutoStart.Text = "0";
+            HSB_AutoStart.Value = 0;
+            Text_AutoStart.TextChanged += Text_AutoStart_TextChanged;
             return;
           }
         }
