@@ -764,9 +764,10 @@ namespace ZenvoVel
         {
             if (CBox_SerialPort.Text != string.Empty)
             {
-                // Convert.ToInt32 throws if Text_BaudRate is empty or not a number. A rate outside
-                // BaudRateMin to BaudRateMax skips opening the port without any message.
-                if ((Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin) && (Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax))
+                // A rate that is empty, not a number, or outside BaudRateMin to BaudRateMax skips
+                // opening the port without any message.
+                int EnteredBaudRate;
+                if (int.TryParse(Text_BaudRate.Text, out EnteredBaudRate) && (EnteredBaudRate >= BaudRateMin) && (EnteredBaudRate <= BaudRateMax))
                 {
                     if (com.IsOpen)
                     {
