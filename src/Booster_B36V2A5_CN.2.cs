@@ -515,14 +515,14 @@ namespace ZenvoVel
             Tx_Byte[12] = Convert.ToByte("0" + Text_OverV.Text);
             Tx_Byte[13] = 0x00;
             // An empty current-limit selection matches no case and leaves the byte at 0.
-            switch (Convert.ToByte(CBox_LimitedIA.SelectedIndex))
+            switch (CBox_LimitedIA.SelectedIndex)
             {
                 case 0: Tx_Byte[14] = 0x19; break;
                 case 1: Tx_Byte[14] = 0x32; break;
                 case 2: Tx_Byte[14] = 0x64; break;
             }
             Tx_Byte[15] = Convert.ToByte("0" + Text_TimeoutIA.Text);
-            switch (Convert.ToByte(CBox_LimitedIB.SelectedIndex))
+            switch (CBox_LimitedIB.SelectedIndex)
             {
                 case 0: Tx_Byte[16] = 0x19; break;
                 case 1: Tx_Byte[16] = 0x32; break;
@@ -537,7 +537,7 @@ namespace ZenvoVel
             Tx_Byte[21] = Parameter.DecB;
             Tx_Byte[22] = Parameter.VelocityA;
             Tx_Byte[23] = Parameter.VelocityB;
-            switch (Convert.ToByte(CBox_LimitedIAB.SelectedIndex))
+            switch (CBox_LimitedIAB.SelectedIndex)
             {
                 case 0: Tx_Byte[24] = 0x19; break;
                 case 1: Tx_Byte[24] = 0x32; break;
