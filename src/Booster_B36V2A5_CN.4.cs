@@ -646,10 +646,12 @@ namespace ZenvoVel
 					if (TimeoutCmdSend >= 3)
 					{
 						Messages.Text = "使能自动重启模式失败";
-						// On failure the text is flipped to the other position, which raises this
-						// handler again and sends the opposite write. The bar value is left as it
-						// was.
+						// On failure the text and the bar are flipped back to the other position
+						// with this handler detached, so no opposite write is sent.
+						Text_AutoStart.TextChanged -= Text_AutoStart_TextChanged;
 						Text_AutoStart.Text = "20";
+						HSB_AutoStart.Value = 20;
+						Text_AutoStart.TextChanged += Text_AutoStart_TextChanged;
 						return;
 					}
 				}
@@ -664,7 +666,10 @@ namespace ZenvoVel
 					if (TimeoutCmdSend >= 3)
 					{
 						Messages.Text = "使能非自动重启模式失败";
+						Text_AutoStart.TextChanged -= Text_AutoStart_TextChanged;
 						Text_AutoStart.Text = "0";
+						HSB_AutoStart.Value = 0;
+						Text_AutoStart.TextChanged += Text_AutoStart_TextChanged;
 						return;
 					}
 				}
