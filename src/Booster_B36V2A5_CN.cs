@@ -698,9 +698,10 @@ namespace ZenvoVel
 		{
 			if(CBox_SerialPort.Text != string.Empty)
 			{
-				// Convert.ToInt32 throws if Text_BaudRate is empty or non-numeric. Out-of-range
-				// rates leave the port untouched.
-				if((Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin) && (Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax))
+				// Empty, non-numeric or out-of-range rates in Text_BaudRate leave the port
+				// untouched.
+				int baud;
+				if(int.TryParse(Text_BaudRate.Text, out baud) && (baud >= BaudRateMin) && (baud <= BaudRateMax))
 				{
 					if(com.IsOpen)
 					{
