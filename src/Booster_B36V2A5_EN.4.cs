@@ -586,9 +586,12 @@ namespace ZenvoVel
 				if(TimeoutCmdSend == 3)
 				{
 					Messages.Text = "Failure to enable the auto-start mode";
-					// Reverting the text re-enters this handler, which then sends the opposite
-					// setting with three more attempts.
+					// The text and the bar are reverted with this handler detached, so no
+					// command is sent for the revert.
+					Text_AutoStart.TextChanged -= Text_AutoStart_TextChanged;
 					Text_AutoStart.Text = "20";
+					HSB_AutoStart.Value = 20;
+					Text_AutoStart.TextChanged += Text_AutoStart_TextChanged;
 				}
 			}
 			else//If the Auto-Start mode has been disabled
@@ -607,7 +610,10 @@ namespace ZenvoVel
 				{
 					Messages.Text = "Failure to disable the auto-start mode";
 					// The same revert as above, in the other direction.
+					Text_AutoStart.TextChanged -= Text_AutoStart_TextChanged;
 					Text_AutoStart.Text = "0";
+					HSB_AutoStart.Value = 0;
+					Text_AutoStart.TextChanged += Text_AutoStart_TextChanged;
 				}
 			}
 		}
