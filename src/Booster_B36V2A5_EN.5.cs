@@ -115,7 +115,8 @@ namespace ZenvoVel
                 {
                     // An input that fails the regex, or that is above VELOCITY_COAST, is replaced
                     // with the stored value of the checked channel. No frame is sent in that case.
-                    if (!this.regex.IsMatch(Text_Amount.Text) || System.Convert.ToInt16(("0" + Text_Amount.Text)) > VELOCITY_COAST)
+                    short amount;
+                    if (!this.regex.IsMatch(Text_Amount.Text) || !System.Int16.TryParse(("0" + Text_Amount.Text), out amount) || amount > VELOCITY_COAST)
                     {
                         if (this.CH_VCA.Checked)
                         {
