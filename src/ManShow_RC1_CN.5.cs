@@ -804,7 +804,8 @@ namespace ZenvoVel
         /// </summary>
         private void Text_PCH1_TextChanged(object sender, System.EventArgs e)
         {
-            if (!regex.IsMatch(Text_PCH1.Text))
+            short parsedValue;
+            if (!regex.IsMatch(Text_PCH1.Text) || !short.TryParse(Text_PCH1.Text, out parsedValue))
             {
                 Text_PCH1.Text = System.Convert.ToString(MidValue);
             }
