@@ -1089,14 +1089,15 @@ private void Text_SoftStart_TextChanged(object sender,EventArgs e)
   int a = (Text_SoftStart.Text == "0")?1:0;
   if(a != 0)
   {
-    do
+    // Sends once. If CommandSendPrivate returns non-zero, the handler reports it and returns
+    // without touching the bar. A non-numeric or out-of-range device ID makes Convert.ToByte
+    // throw before anything is sent.
+    a = (CommandSendPrivate(Convert.ToByte(Text_ID.Text),CMD_BEGIN_FIGURE) != 0)?1:0;
+    if(a != 0)
     {
-      // Resends until CommandSendPrivate returns 0. The loop runs on the UI thread, so the form
-      // stays frozen for as long as the device keeps answering non-zero. A non-numeric or
-      // out-of-range device ID makes Convert.ToByte throw before anything is sent.
-      a = (CommandSendPrivate(Convert.ToByte(Text_ID.Text),CMD_BEGIN_FIGURE) != 0)?1:0;
+      Messages.Text = "使能软启动模式失败";
+      return;
     }
-    while(a != 0);
     // Moves the bar back into step when the text was typed rather than set by the bar. If the bar
     // already holds this value, no further event is raised.
     HSB_SoftStart.Value = 0;
