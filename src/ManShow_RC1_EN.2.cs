@@ -880,7 +880,7 @@ namespace ZenvoVel
 		private void Text_PCH1_TextChanged(object sender, System.EventArgs e)
 		{
 			//data must be number
-			if (regex.IsMatch(Text_PCH1.Text) == false)
+			if (regex.IsMatch(Text_PCH1.Text) == false || Text_PCH1.Text.Contains("."))
 			{
 				// Text that is not a number resets to MidValue. Setting Text raises TextChanged
 				// again, which then handles MidValue.
