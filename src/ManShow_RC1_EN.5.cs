@@ -116,7 +116,8 @@ namespace ZenvoVel
 			else
 			{
 				// This runs only after the regex matched, so the text is parsed as digits.
-				flag = (Convert.ToInt16(Text_ID.Text) < (int)IdMin || Convert.ToInt16(Text_ID.Text) > (int)IdMax);
+				int id;
+				flag = (!int.TryParse(Text_ID.Text, out id) || id < (int)IdMin || id > (int)IdMax);
 				if (flag)
 				{
 					Text_ID.Text = Convert.ToString(IdDefault);
