@@ -475,18 +475,20 @@ namespace ZenvoVel
         private void Text_SoftStart_TextChanged(object sender, EventArgs e)
         {
             // Text "0" selects soft start and anything else selects conventional start. The device
-            // command is resent until CommandSendPrivate returns 0, so this handler blocks the UI
-            // thread until the device accepts it.
+            // command is sent once. If CommandSendPrivate does not return 0, the handler reports it
+            // and returns.
             bool Flag = this.Text_SoftStart.Text == "0";
             if (Flag)
             {
-                do
+                // The address is parsed from Text_ID on each send. Text_ID_TextChanged
+                // keeps that text a digit string within IdMin..IdMax, or resets it to
+                // IdDefault.
+                Flag = !(this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_FIGURE) == 0);
+                if (Flag)
                 {
-                    // The address is parsed from Text_ID on every attempt. Text_ID_TextChanged
-                    // keeps that text a digit string within IdMin..IdMax, or resets it to
-                    // IdDefault.
-                    Flag = !(this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_FIGURE) == 0);
-                } while (Flag);
+                    this.Messages.Text = "使能软启动模式失败";
+                    return;
+                }
 
                 // Setting the bar to the value it already holds raises no ValueChanged, so this
                 // only matters when the text was set directly rather than through the bar.
@@ -495,10 +497,12 @@ namespace ZenvoVel
             }
             else
             {
-                do
+                Flag = !(this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_CUNSTOM) == 0);
+                if (Flag)
                 {
-                    Flag = !(this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_CUNSTOM) == 0);
-                } while (Flag);
+                    this.Messages.Text = "使能传统启动模式失败";
+                    return;
+                }
 
                 this.HSB_SoftStart.Value = 20;
                 this.Messages.Text = "使能传统启动模式";
@@ -539,17 +543,19 @@ namespace ZenvoVel
         /// <summary>
         /// "0" is bulk transfer. The device is switched first, and only then are the buttons and
         /// fields for single commands disabled. A failing send leaves the UI unchanged, because the
-        /// loop never exits.
+        /// handler returns first.
         /// </summary>
         private void Text_TransmitMode_TextChanged(object sender, EventArgs e)
         {
             bool Flag = (this.Text_TransmitMode.Text == "0");
             if (Flag)
             {
-                do
+                Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DM) == 0);
+                if (Flag)
                 {
-                    Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DM) == 0);
-                } while (Flag);
+                    this.Messages.Text = "使能批量传输模式失败";
+                    return;
+                }
 
                 this.HSB_TransmitMode.Value = 0;
                 this.Button_Factory.Enabled = false;
@@ -569,10 +575,12 @@ namespace ZenvoVel
             }
             else
             {
-                do
+                Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DC) == 0);
+                if (Flag)
                 {
-                    Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DC) == 0);
-                } while (Flag);
+                    this.Messages.Text = "使能控制传输模式失败";
+                    return;
+                }
 
                 this.HSB_TransmitMode.Value = 20;
                 this.Button_Factory.Enabled = true;
@@ -670,9 +678,9 @@ namespace ZenvoVel
                 return;
             }
 
-            // Re-entering the same rate does nothing. This avoids closing and reopening an already
-            // working port.
-            Flag = this.com.BaudRate != Convert.ToInt32(this.Text_BaudRate.Text);
+            // Re-entering the same rate does nothing while the port is open. This avoids closing
+            // and reopening an already working port.
+            Flag = this.com.BaudRate != Convert.ToInt32(this.Text_BaudRate.Text) || !this.com.IsOpen;
             if (!Flag)
             {
                 return;
