@@ -197,13 +197,13 @@ namespace ZenvoVel
         {
             // The execute command goes to address 0, and the button stays disabled until the next
             // send in write mode "20".
-            do { } while (CommandSendCommon(0, SPID_AC) != 0);
+            if (CommandSendCommon(0, SPID_AC) != 0) { Messages.Text = "执行之前的非即时写操作失败"; return; }
             Button_Action.Enabled = false;
             Messages.Focus();
         }
         private void Button_ServoCDN_Click(object sender, EventArgs e)
         {
-            do { } while (CommandSendPrivate(System.Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0);
+            if (CommandSendPrivate(System.Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0) { Messages.Text = "时钟同步失败"; }
         }
         private void Button_SetID_Click(object sender, EventArgs e)
         {
@@ -222,7 +222,7 @@ namespace ZenvoVel
                 {
                     dialog_a.Close();
                     dialog_a.Dispose();
-                    do { } while (CommandSendSetID() != 0);
+                    if (CommandSendSetID() != 0) { Messages.Text = "地址设置失败"; return; }
                     // After the new ID is set, the save command goes to address 0 so it reaches
                     // the device under its new address.
                     do { } while (CommandSendCommon(0, SPID_EE) != 0);
