@@ -742,12 +742,13 @@ namespace ZenvoVel
 
         /// <summary>
         /// Opens the chosen port only when the baud text lies in BaudRateMin..BaudRateMax. A baud
-        /// text that does not parse throws here.
+        /// text that does not parse is ignored here.
         /// </summary>
         private void SerialPort_SelectedIndexChanged(object sender, EventArgs e)
         {
+            int baud;
             if(SerialPort.Text != string.Empty)
-            if (Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax)
+            if (int.TryParse(Text_BaudRate.Text, out baud) && baud >= BaudRateMin && baud <= BaudRateMax)
             {
                 // Any open port is closed first, because PortName cannot be changed while the port
                 // is open.
