@@ -23,8 +23,8 @@ namespace ZenvoVel
         {
             // The culture is set before InitializeComponent, so every value parsed or formatted
             // later on this thread uses it, including the hex and F0 strings in the code builders.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-UK");
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-UK");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
             InitializeComponent();
         }
 
