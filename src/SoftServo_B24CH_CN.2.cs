@@ -364,8 +364,9 @@ namespace ZenvoVel
             if (SerialPort.Text != string.Empty)
             {
                 // The baud rate must be inside BaudRateMin to BaudRateMax, or nothing happens.
-                // Convert.ToInt32 throws if Text_BaudRate is not an integer.
-                if (Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax)
+                // Text in Text_BaudRate that is not an integer also leaves the port as it is.
+                int BaudRateValue;
+                if (int.TryParse(Text_BaudRate.Text, out BaudRateValue) && BaudRateValue >= BaudRateMin && BaudRateValue <= BaudRateMax)
                 {
                     if (com.IsOpen == true)
                     {
@@ -539,8 +540,9 @@ namespace ZenvoVel
             {
                 // Values outside PosMin to PosMax are also replaced with MidValue, and that again
                 // comes back through this handler. The regex also accepts decimals such as "1.5",
-                // which make Convert.ToInt16 throw here.
-                if (Convert.ToInt16(Text_PCH1.Text) < PosMin || Convert.ToInt16(Text_PCH1.Text) > PosMax)
+                // which are replaced with MidValue in the same way.
+                short ValuePCH1;
+                if (!short.TryParse(Text_PCH1.Text, out ValuePCH1) || ValuePCH1 < PosMin || ValuePCH1 > PosMax)
                 {
                     Text_PCH1.Text = Convert.ToString(MidValue);
                 }
@@ -603,7 +605,8 @@ namespace ZenvoVel
             }
             else
             {
-                if (Convert.ToInt16(Text_PCH2.Text) < PosMin || Convert.ToInt16(Text_PCH2.Text) > PosMax)
+                short ValuePCH2;
+                if (!short.TryParse(Text_PCH2.Text, out ValuePCH2) || ValuePCH2 < PosMin || ValuePCH2 > PosMax)
                 {
                     Text_PCH2.Text = Convert.ToString(MidValue);
                 }
@@ -659,7 +662,8 @@ namespace ZenvoVel
             }
             else
             {
-                if (Convert.ToInt16(Text_PCH3.Text) < PosMin || Convert.ToInt16(Text_PCH3.Text) > PosMax)
+                short ValuePCH3;
+                if (!short.TryParse(Text_PCH3.Text, out ValuePCH3) || ValuePCH3 < PosMin || ValuePCH3 > PosMax)
                 {
                     Text_PCH3.Text = Convert.ToString(MidValue);
                 }
@@ -714,7 +718,8 @@ namespace ZenvoVel
             }
             else
             {
-                if (Convert.ToInt16(Text_PCH4.Text) < PosMin || Convert.ToInt16(Text_PCH4.Text) > PosMax)
+                short ValuePCH4;
+                if (!short.TryParse(Text_PCH4.Text, out ValuePCH4) || ValuePCH4 < PosMin || ValuePCH4 > PosMax)
                 {
                     Text_PCH4.Text = Convert.ToString(MidValue);
                 }
@@ -769,7 +774,8 @@ namespace ZenvoVel
             }
             else
             {
-                if (Convert.ToInt16(Text_PCH5.Text) < PosMin || Convert.ToInt16(Text_PCH5.Text) > PosMax)
+                short ValuePCH5;
+                if (!short.TryParse(Text_PCH5.Text, out ValuePCH5) || ValuePCH5 < PosMin || ValuePCH5 > PosMax)
                 {
                     Text_PCH5.Text = Convert.ToString(MidValue);
                 }
@@ -824,7 +830,8 @@ namespace ZenvoVel
             }
             else
             {
-                if (Convert.ToInt16(Text_PCH6.Text) < PosMin || Convert.ToInt16(Text_PCH6.Text) > PosMax)
+                short ValuePCH6;
+                if (!short.TryParse(Text_PCH6.Text, out ValuePCH6) || ValuePCH6 < PosMin || ValuePCH6 > PosMax)
                 {
                     Text_PCH6.Text = Convert.ToString(MidValue);
                 }
@@ -879,7 +886,8 @@ namespace ZenvoVel
             }
             else
             {
-                if (Convert.ToInt16(Text_PCH7.Text) < PosMin || Convert.ToInt16(Text_PCH7.Text) > PosMax)
+                short ValuePCH7;
+                if (!short.TryParse(Text_PCH7.Text, out ValuePCH7) || ValuePCH7 < PosMin || ValuePCH7 > PosMax)
                 {
                     Text_PCH7.Text = Convert.ToString(MidValue);
                 }
