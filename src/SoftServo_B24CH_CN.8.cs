@@ -456,8 +456,12 @@ namespace ZenvoVel
                 OFF = (Double)Dispensing_Position[Index];               //复制副本数值到显示值
                 // This decodes the flag set by Display_Update_DispensingPosition. For example,
                 // 0x800064 becomes 100. A value below 0x800000, which is how a negative entry is
-                // stored, matches neither branch, so the control keeps its current value.
-                if ((OFF >= 0x800000) && (OFF <= 0xFFFFFF))             //判断当量值正负
+                // stored, is restored as the negative of its magnitude.
+                if ((OFF >= 0) && (OFF < 0x800000))
+                {
+                    UpDown_PCH[Index].Value = -(decimal)OFF;
+                }
+                else if ((OFF >= 0x800000) && (OFF <= 0xFFFFFF))             //判断当量值正负
                 {
                     OFF = OFF - 0x800000;
                     // If assigning Value throws, the empty catch below swallows it and the control
@@ -493,7 +497,9 @@ namespace ZenvoVel
                 // maps to UpDown_SCH[0].
                 Index = Index - 24;									//索引转换
                 Double OFF = (Double)Dispensing_Position[Index + 24];		//复制副本数值到显示值
-                if ((OFF >= 0x800000) && (OFF <= 0xFFFFFF))			//判断当量值正负
+                if ((OFF >= 0) && (OFF < 0x800000))
+                { UpDown_SCH[Index].Value = -(decimal)OFF; }
+                else if ((OFF >= 0x800000) && (OFF <= 0xFFFFFF))			//判断当量值正负
                 { OFF = OFF - 0x800000; UpDown_SCH[Index].Value = (decimal)OFF; }
                 else if ((OFF >= 0x1000000) && (OFF <= 0x17FFFFF))
                 { OFF = OFF - 0xFFFFFF - 1; UpDown_SCH[Index].Value = (decimal)OFF; }
@@ -651,7 +657,7 @@ namespace ZenvoVel
             // The header is 34 characters long: SoftStart(2), BaudMode(2), BaudRate(6), ID(2),
             // TransmitMode(2), WriteMode(2) and three PWM fields of 6 each. Convert.ToInt32 throws
             // FormatException on empty or non-numeric text. Display_Config_SentOut calls this
-            // method outside its try block.
+            // method inside its try block.
             TxData += ((Int32)HSB_BaudMode.Value).ToString("X2");           //生成波特率自动检测参数数值
             TxData += Convert.ToInt32(Text_BaudRate.Text).ToString("X6");   //生成波特率参数数值
             TxData += Convert.ToInt32(Text_ID.Text).ToString("X2");	        //生成站ID参数数值
@@ -958,11 +964,12 @@ namespace ZenvoVel
             // Display_Config_WriteCODE appends the channel codes and the '!' key-value parts to
             // it.
             String FrontCODE = "@YHF22-ZEB008#" + Device_List.MSZ_To_SZ(Device_List.SlaveVer);
-            Boolean LastCondition = Display_Config_WriteCODE(ref FrontCODE, ref TxData, out Val, out OK);
+            Boolean LastCondition = false;
 
             //发送
             try
             {
+                LastCondition = Display_Config_WriteCODE(ref FrontCODE, ref TxData, out Val, out OK);
                 //刷新主命令队列
                 String pShell = "";
                 pShell = File_List.Text;
