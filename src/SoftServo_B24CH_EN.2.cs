@@ -517,7 +517,8 @@ namespace ZenvoVel
 			{
 				// The range is checked in Int16 first, so numbers that would overflow a byte go
 				// back to MidValue rather than reaching Convert.ToByte.
-				if((Convert.ToInt16(Text_PCH1.Text)<PosMin)||(Convert.ToInt16(Text_PCH1.Text)>PosMax))
+				Int16 value;
+				if(!Int16.TryParse(Text_PCH1.Text,out value)||(value<PosMin)||(value>PosMax))
 				{
 					Text_PCH1.Text=Convert.ToString(MidValue);
 				}
@@ -580,7 +581,8 @@ namespace ZenvoVel
 			}
 			else
 			{
-				if((Convert.ToInt16(Text_PCH2.Text)<PosMin)||(Convert.ToInt16(Text_PCH2.Text)>PosMax))
+				Int16 value;
+				if(!Int16.TryParse(Text_PCH2.Text,out value)||(value<PosMin)||(value>PosMax))
 				{
 					Text_PCH2.Text=Convert.ToString(MidValue);
 				}
@@ -639,7 +641,8 @@ namespace ZenvoVel
 			}
 			else
 			{
-				if((Convert.ToInt16(Text_PCH3.Text)<PosMin)||(Convert.ToInt16(Text_PCH3.Text)>PosMax))
+				Int16 value;
+				if(!Int16.TryParse(Text_PCH3.Text,out value)||(value<PosMin)||(value>PosMax))
 				{
 					Text_PCH3.Text=Convert.ToString(MidValue);
 				}
@@ -698,7 +701,8 @@ namespace ZenvoVel
 			}
 			else
 			{
-				if((Convert.ToInt16(Text_PCH4.Text)<PosMin)||(Convert.ToInt16(Text_PCH4.Text)>PosMax))
+				Int16 value;
+				if(!Int16.TryParse(Text_PCH4.Text,out value)||(value<PosMin)||(value>PosMax))
 				{
 					Text_PCH4.Text=Convert.ToString(MidValue);
 				}
@@ -757,7 +761,8 @@ namespace ZenvoVel
 			}
 			else
 			{
-				if((Convert.ToInt16(Text_PCH5.Text)<PosMin)||(Convert.ToInt16(Text_PCH5.Text)>PosMax))
+				Int16 value;
+				if(!Int16.TryParse(Text_PCH5.Text,out value)||(value<PosMin)||(value>PosMax))
 				{
 					Text_PCH5.Text=Convert.ToString(MidValue);
 				}
@@ -816,7 +821,8 @@ namespace ZenvoVel
 			}
 			else
 			{
-				if((Convert.ToInt16(Text_PCH6.Text)<PosMin)||(Convert.ToInt16(Text_PCH6.Text)>PosMax))
+				Int16 value;
+				if(!Int16.TryParse(Text_PCH6.Text,out value)||(value<PosMin)||(value>PosMax))
 				{
 					Text_PCH6.Text=Convert.ToString(MidValue);
 				}
@@ -875,7 +881,8 @@ namespace ZenvoVel
 			}
 			else
 			{
-				if((Convert.ToInt16(Text_PCH7.Text)<PosMin)||(Convert.ToInt16(Text_PCH7.Text)>PosMax))
+				Int16 value;
+				if(!Int16.TryParse(Text_PCH7.Text,out value)||(value<PosMin)||(value>PosMax))
 				{
 					Text_PCH7.Text=Convert.ToString(MidValue);
 				}
