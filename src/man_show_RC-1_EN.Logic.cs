@@ -881,12 +881,16 @@ namespace ZenvoVel
 		private void Text_SoftStart_TextChanged(object sender, System.EventArgs e)
 		{
 			// The ValueChanged handlers only pass 0 or 20 here, and this branch treats every other
-			// text as 20. Each loop retries until the call returns 0 and blocks the UI thread
-			// until then. Text_ID must parse as a byte (0 to 255), or Convert.ToByte throws before
-			// anything is sent.
+			// text as 20. Each branch sends its command once. If the call does not return 0, the
+			// failure is shown and the handler returns. Text_ID must parse as a byte (0 to 255),
+			// or Convert.ToByte throws before anything is sent.
 			if(Text_SoftStart.Text=="0")
 			{
-				while(CommandSendPrivate(Convert.ToByte(Text_ID.Text),CMD_BEGIN_FIGURE)!=0);
+				if(CommandSendPrivate(Convert.ToByte(Text_ID.Text),CMD_BEGIN_FIGURE)!=0)
+				{
+					Messages.Text="Failure to enable the Soft-Start mode";
+					return;
+				}
 				// Setting the switch here raises HSB_SoftStart_ValueChanged. It writes the same
 				// text back, which does not raise TextChanged again, so the command is sent once.
 				HSB_SoftStart.Value=0;
@@ -894,7 +898,11 @@ namespace ZenvoVel
 			}
 			else
 			{
-				while(CommandSendPrivate(Convert.ToByte(Text_ID.Text),CMD_BEGIN_CUNSTOM)!=0);
+				if(CommandSendPrivate(Convert.ToByte(Text_ID.Text),CMD_BEGIN_CUNSTOM)!=0)
+				{
+					Messages.Text="Failure to enable the Conventional-Start mode";
+					return;
+				}
 				HSB_SoftStart.Value=20;
 				Messages.Text="Enable the Conventional-Start mode";
 			}
