@@ -19,7 +19,7 @@ namespace ZenvoVel
             Dialog_1_EN dialog_1_en;
 
             // Prefixing "0" lets an empty box parse as zero, so it falls under BaudRateMin instead
-            // of throwing. Non-digit text still throws.
+            // of throwing.
             if ((Convert.ToInt32("0"+Text_BaudRate.Text) < BaudRateMin) || (Convert.ToInt32("0"+Text_BaudRate.Text) > BaudRateMax))
             {
                 Messages.Text = "Please check the baud-rate";

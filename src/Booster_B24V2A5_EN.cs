@@ -18,7 +18,7 @@ namespace ZenvoVel
         System.Media.SoundPlayer WarnSound = new System.Media.SoundPlayer(ZenvoVel.Properties.Resources.WarnSound);
         System.Media.SoundPlayer ButtonSound = new System.Media.SoundPlayer(System.Windows.Forms.Application.StartupPath + @"/button.wav");
 
-        System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^-?\d+$|^(-?\d+)(\.\d+)?$");
+        System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^\d+$");
 
         System.IO.Ports.SerialPort com = new SerialPort();
         byte FlagIsComOpen = 0;

@@ -21,7 +21,7 @@ namespace ZenvoVel
             Dialog_1_CN Dialog_1_CN_Box;
 
             // The "0" prefix turns an empty box into 0 so it fails the range test instead of
-            // throwing; non-digit text still throws.
+            // throwing.
             if (Convert.ToInt32("0" + Text_BaudRate.Text) >= BaudRateMin &&
                 Convert.ToInt32("0" + Text_BaudRate.Text) <= BaudRateMax)
             {

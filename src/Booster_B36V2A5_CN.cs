@@ -146,10 +146,10 @@ namespace ZenvoVel
 		SoundPlayer	ButtonSound = new SoundPlayer(Application.StartupPath + "/button.wav");
 
 		/// <summary>
-		/// Accepts an optionally negative integer or decimal with digits on both sides of the
-		/// point, such as "-12" or "3.5". It rejects "5." and ".5".
+		/// Accepts digits only, such as "12". It rejects a sign or a decimal point, such as "-12"
+		/// or "3.5", which the conversions that follow could not parse.
 		/// </summary>
-		Regex				regex = new Regex("^-?\\d+$|^(-?\\d+)(\\.\\d+)?$");
+		Regex				regex = new Regex("^\\d+$");
 		System.IO.Ports.SerialPort	com = new System.IO.Ports.SerialPort();		
 		byte				FlagIsComOpen = 0;
 		ParameterType_BoosterBxxV2A5	Parameter = new ParameterType_BoosterBxxV2A5();

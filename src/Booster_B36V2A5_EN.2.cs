@@ -22,7 +22,6 @@ namespace ZenvoVel
             Dialog_1_EN my_dialog;
 
             // The "0" prefix makes an empty box parse as 0, which falls below BaudRateMin.
-            // Non-digit text throws a FormatException.
             if ((System.Convert.ToInt32("0" + Text_BaudRate.Text) < BaudRateMin)
             | (System.Convert.ToInt32("0" + Text_BaudRate.Text) > BaudRateMax))
             {

@@ -673,9 +673,9 @@ namespace ZenvoVel
         SoundPlayer ButtonSound = new SoundPlayer(Application.StartupPath + "/button.wav");
 
         /// <summary>
-        /// Matches an optional minus sign followed by digits, with an optional decimal fraction.
+        /// Matches digits only.
         /// </summary>
-        System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^-?\d+$|^(-?\d+)(\.\d+)?$");
+        System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^\d+$");
         System.IO.Ports.SerialPort com = new System.IO.Ports.SerialPort();
         Byte FlagIsComOpen = 0;
         ParameterType_BoosterBxxV2A5 Parameter = new ParameterType_BoosterBxxV2A5();

@@ -22,7 +22,7 @@ namespace ZenvoVel
             Dialog_1_CN Dialog_1;
 
             // The "0" prefix makes an empty box parse as 0, which then fails the range check
-            // instead of throwing. Non-digit text still throws.
+            // instead of throwing.
             if ((Convert.ToInt32("0" + Text_BaudRate.Text) < BaudRateMin) || (Convert.ToInt32("0" + Text_BaudRate.Text) > BaudRateMax))
             {
                 Messages.Text = "请检查波特率";

@@ -568,10 +568,10 @@ namespace ZenvoVel
         /// </summary>
         private System.Media.SoundPlayer ButtonSound = new System.Media.SoundPlayer(System.Windows.Forms.Application.StartupPath + "/button.wav");
         /// <summary>
-        /// Accepts an optional minus sign followed by digits with an optional decimal part. Later
-        /// conversions to Int16 or Byte still throw on a decimal value.
+        /// Accepts digits only. A sign or a decimal part is refused, as the later conversions to
+        /// Int16 or Byte could not parse it.
         /// </summary>
-        private System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^-?\d+$|^(-?\d+)(\.\d+)?$");
+        private System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^\d+$");
         private System.IO.Ports.SerialPort com = new System.IO.Ports.SerialPort();
         private byte FlagIsComOpen = 0;
         private ParameterType_SoftServoB24CH Parameter;

@@ -630,7 +630,7 @@ namespace ZenvoVel
 		SoundPlayer  ButtonSound = new SoundPlayer(Application.StartupPath + "/button.wav");
 
 		// Regular expression
-		Regex regex = new Regex("^-?\\d+$|^(-?\\d+)(\\.\\d+)?$");
+		Regex regex = new Regex("^\\d+$");
 
 		// Serial port
 		System.IO.Ports.SerialPort com = new System.IO.Ports.SerialPort();

@@ -17,7 +17,7 @@ namespace ZenvoVel
 			Dialog_1_EN dialog_1;
 
 			// Prefixing "0" makes an empty box parse as 0, so it is rejected by the range check
-			// instead of throwing. Non-digit text still throws.
+			// instead of throwing.
 			if (Convert.ToInt32("0" + Text_BaudRate.Text) < BaudRateMin || Convert.ToInt32("0" + Text_BaudRate.Text) > BaudRateMax)
 			{
 				Messages.Text = "Please check the baud rate";

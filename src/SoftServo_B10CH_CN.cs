@@ -172,7 +172,7 @@ namespace ZenvoVel
         private SoundPlayer SlipSound = new SoundPlayer(Properties.Resources.SlipSound);
         private SoundPlayer WarnSound = new SoundPlayer(Properties.Resources.WarnSound);
         private SoundPlayer ButtonSound = new SoundPlayer(Application.StartupPath + "/button.wav");
-        private Regex regex = new Regex(@"^-?\d+$|^(-?\d+)(\.\d+)?$");
+        private Regex regex = new Regex(@"^\d+$");
         private SerialPort com = new SerialPort();
         private byte FlagIsComOpen = 0;
         private Button Button_ListShow;

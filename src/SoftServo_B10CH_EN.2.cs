@@ -442,9 +442,9 @@ namespace ZenvoVel
 		private SoundPlayer ButtonSound = new SoundPlayer(Application.StartupPath + "/button.wav");
 
 		/// <summary>
-		/// Accepts an optional minus sign and digits, with an optional decimal part.
+		/// Accepts digits only.
 		/// </summary>
-		private Regex regex = new Regex("^-?\\d+$|^(-?\\d+)(\\.\\d+)?$");
+		private Regex regex = new Regex("^\\d+$");
 
 		private SerialPort com = new SerialPort();
 

@@ -14,7 +14,7 @@ namespace ZenvoVel
         SoundPlayer SlipSound = new SoundPlayer(Properties.Resources.SlipSound);
         SoundPlayer WarnSound = new SoundPlayer(Properties.Resources.WarnSound);
         SoundPlayer ButtonSound = new SoundPlayer(Application.StartupPath + "/button.wav");
-        Regex regex = new Regex("^-?\\d+$" + "|^(-?\\d+)(\\.\\d+)?$"); 
+        Regex regex = new Regex("^\\d+$"); 
         SerialPort com = new SerialPort();
         byte FlagIsComOpen = 0;
         ParameterType_SoftServoB24CH Parameter = new ParameterType_SoftServoB24CH();

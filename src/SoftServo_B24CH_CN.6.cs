@@ -190,7 +190,7 @@ namespace ZenvoVel
             Dialog_1_CN Dialog1;
 
 			// The "0" prefix lets an empty baud box parse as 0 and fail the range check instead of
-			// throwing; non-digit text still throws FormatException.
+			// throwing.
 			if (Convert.ToInt32("0" + Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32("0" + Text_BaudRate.Text) <= BaudRateMax)
 			{
 				//当指定ID时，读取的SoftServo_B24CH的配置信息，所以，ID是关键

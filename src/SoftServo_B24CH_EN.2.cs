@@ -276,7 +276,7 @@ namespace ZenvoVel
 		/// there.
 		/// </summary>
 		private SoundPlayer ButtonSound = new SoundPlayer(Application.StartupPath+"/button.wav");
-		private Regex regex = new Regex("^-?\\d+$|^(-?\\d+)(\\.\\d+)?$");
+		private Regex regex = new Regex("^\\d+$");
 		private SerialPort com = new SerialPort();
 		private Byte FlagIsComOpen = 0;
 		private ParameterType_SoftServoB24CH Parameter;

@@ -214,7 +214,7 @@ namespace ZenvoVel
             Dialog_1_EN MessageBox;
 
             // The leading "0" makes an empty box parse as 0 instead of throwing, so an empty box
-            // goes through the range check. Text that is not a number still throws.
+            // goes through the range check.
             if (!(Convert.ToInt32("0" + Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32("0" + Text_BaudRate.Text) <= BaudRateMax))
             {
                 Messages.Text = "Please check the baud rate";
