@@ -538,7 +538,7 @@ namespace ZenvoVel
             //当前电压
             Buf[13] = 0;
             //A路限制电流
-            switch (Convert.ToByte(CBox_LimitedIA.SelectedIndex))
+            switch (CBox_LimitedIA.SelectedIndex)
             {
                 case 0:
                     Buf[14] = 25;
@@ -553,7 +553,7 @@ namespace ZenvoVel
             //A路过流保护
             Buf[15] = Convert.ToByte("0" + Text_TimeoutIA.Text);
             //B路限制电流
-            switch (Convert.ToByte(CBox_LimitedIB.SelectedIndex))
+            switch (CBox_LimitedIB.SelectedIndex)
             {
                 case 0:
                     Buf[16] = 25;
@@ -574,7 +574,7 @@ namespace ZenvoVel
             Buf[22] = Parameter.VelocityA;
             Buf[23] = Parameter.VelocityB;
             //AB路限制电流
-            switch (Convert.ToByte(CBox_LimitedIAB.SelectedIndex))
+            switch (CBox_LimitedIAB.SelectedIndex)
             {
                 case 0:
                     Buf[24] = 25;

@@ -577,9 +577,8 @@ namespace ZenvoVel
             ArrSend[12] = Convert.ToByte("0" + Text_OverV.Text);
             ArrSend[13] = 0x00;
 
-            // A SelectedIndex of -1 reaches Convert.ToByte and throws before the default branch
-            // can be reached.
-            switch (Convert.ToByte(CBox_LimitedIA.SelectedIndex))
+            // A SelectedIndex of -1 takes the default branch.
+            switch (CBox_LimitedIA.SelectedIndex)
             {
                 case 0:
                     ArrSend[14] = 25;
@@ -597,7 +596,7 @@ namespace ZenvoVel
 
             ArrSend[15] = Convert.ToByte("0" + Text_TimeoutIA.Text);
 
-            switch (Convert.ToByte(CBox_LimitedIB.SelectedIndex))
+            switch (CBox_LimitedIB.SelectedIndex)
             {
                 case 0:
                     ArrSend[16] = 25;
@@ -624,7 +623,7 @@ namespace ZenvoVel
             ArrSend[22] = Parameter.VelocityA;
             ArrSend[23] = Parameter.VelocityB;
 
-            switch (Convert.ToByte(CBox_LimitedIAB.SelectedIndex))
+            switch (CBox_LimitedIAB.SelectedIndex)
             {
                 case 0:
                     ArrSend[24] = 25;

@@ -546,9 +546,9 @@ namespace ZenvoVel
             read_com_buffer[11] = System.Convert.ToByte("0" + Text_UnderV.Text);
             read_com_buffer[12] = System.Convert.ToByte("0" + Text_OverV.Text);
             read_com_buffer[13] = 0;
-            // A selection is required here, because SelectedIndex -1 cannot convert to a byte.
-            // Index 0, 1 or 2 sends 25, 50 or 100, matching the values decoded by Connect.
-            switch (System.Convert.ToByte(CBox_LimitedIA.SelectedIndex))
+            // Index 0, 1 or 2 sends 25, 50 or 100, matching the values decoded by Connect. No
+            // selection (-1) matches no case and leaves the byte at 0.
+            switch (CBox_LimitedIA.SelectedIndex)
             {
                 case 0:
                     read_com_buffer[14] = 25;
@@ -561,7 +561,7 @@ namespace ZenvoVel
                     break;
             }
             read_com_buffer[15] = System.Convert.ToByte("0" + Text_TimeoutIA.Text);
-            switch (System.Convert.ToByte(CBox_LimitedIB.SelectedIndex))
+            switch (CBox_LimitedIB.SelectedIndex)
             {
                 case 0:
                     read_com_buffer[16] = 25;
@@ -583,7 +583,7 @@ namespace ZenvoVel
             read_com_buffer[22] = Parameter.VelocityA;
             read_com_buffer[23] = Parameter.VelocityB;
 
-            switch (System.Convert.ToByte(CBox_LimitedIAB.SelectedIndex))
+            switch (CBox_LimitedIAB.SelectedIndex)
             {
                 case 0:
                     read_com_buffer[24] = 25;
