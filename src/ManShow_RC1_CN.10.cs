@@ -358,14 +358,21 @@ namespace ZenvoVel
         /// </summary>
         private void Button_Action_Click(object sender, EventArgs e)
         {
-            while (CommandSendCommon(0, SPID_AC) != 0) ;
+            if (CommandSendCommon(0, SPID_AC) != 0)
+            {
+                Messages.Text = "执行之前的非即时写操作失败";
+                return;
+            }
             Button_Action.Enabled = false;
             Messages.Focus();
         }
 
         private void Button_ServoCDN_Click(object sender, EventArgs e)
         {
-            while (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0) ;
+            if (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0)
+            {
+                Messages.Text = "时钟同步失败";
+            }
         }
 
         /// <summary>
@@ -390,7 +397,11 @@ namespace ZenvoVel
                     Dialog_1.Close();
                     Dialog_1.Dispose();
 
-                    while (CommandSendSetID() != 0) ;
+                    if (CommandSendSetID() != 0)
+                    {
+                        Messages.Text = "地址设置失败";
+                        return;
+                    }
                     while (CommandSendCommon(0, SPID_EE) != 0) ;
                     Messages.Text = "地址设置成功";
                 }

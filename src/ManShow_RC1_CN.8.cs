@@ -1105,11 +1105,12 @@ private void Text_SoftStart_TextChanged(object sender,EventArgs e)
   }
   else
   {
-    do
+    a = (CommandSendPrivate(Convert.ToByte(Text_ID.Text),CMD_BEGIN_CUNSTOM) != 0)?1:0;
+    if(a != 0)
     {
-      a = (CommandSendPrivate(Convert.ToByte(Text_ID.Text),CMD_BEGIN_CUNSTOM) != 0)?1:0;
+      Messages.Text = "使能传统启动模式失败";
+      return;
     }
-    while(a != 0);
     HSB_SoftStart.Value = 20;
     Messages.Text = "使能传统启动模式";
   }
@@ -1128,11 +1129,12 @@ private void Text_BaudMode_TextChanged(object sender,EventArgs e)
   }
   else
   {
-    do
+    a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_BB) != 0)?1:0;
+    if(a != 0)
     {
-      a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_BB) != 0)?1:0;
+      Messages.Text = "设置波特率模式失败";
+      return;
     }
-    while(a != 0);
     HSB_BaudMode.Value = 20;
     // Only the transmit-mode handler sets Enabled back to true, and only while the baud text is
     // still "0". Once the switch goes to 20 it stays locked for the rest of the session.
@@ -1150,13 +1152,14 @@ private void Text_TransmitMode_TextChanged(object sender,EventArgs e)
   int a = (Text_TransmitMode.Text == "0")?1:0;
   if(a != 0)
   {
-    do
+    // Sends once. If the device does not accept the command, the failure is shown and the
+    // handler returns, so the controls below are changed only after it succeeds.
+    a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_DM) != 0)?1:0;
+    if(a != 0)
     {
-      // Retries until the device accepts the command. The controls are changed only after it
-      // succeeds, so the form never shows a mode the device has not taken.
-      a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_DM) != 0)?1:0;
+      Messages.Text = "使能批量传输模式失败";
+      return;
     }
-    while(a != 0);
     HSB_TransmitMode.Value = 0;
     Button_Factory.Enabled = false;
     Button_EEPSAV.Enabled = false;
@@ -1173,11 +1176,12 @@ private void Text_TransmitMode_TextChanged(object sender,EventArgs e)
   }
   else
   {
-    do
+    a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_DC) != 0)?1:0;
+    if(a != 0)
     {
-      a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_DC) != 0)?1:0;
+      Messages.Text = "使能控制传输模式失败";
+      return;
     }
-    while(a != 0);
     HSB_TransmitMode.Value = 20;
     Button_Factory.Enabled = true;
     Button_EEPSAV.Enabled = true;
@@ -1209,11 +1213,12 @@ private void Text_WriteMode_TextChanged(object sender,EventArgs e)
   int a = (Text_WriteMode.Text == "0")?1:0;
   if(a != 0)
   {
-    do
+    a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_CE) != 0)?1:0;
+    if(a != 0)
     {
-      a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_CE) != 0)?1:0;
+      Messages.Text = "使能即时写模式失败";
+      return;
     }
-    while(a != 0);
     HSB_WriteMode.Value = 0;
     HSB_TransmitMode.Enabled = true;
     // Nothing shown here enables Button_Action again. When the mode goes back to deferred writes,
@@ -1223,11 +1228,12 @@ private void Text_WriteMode_TextChanged(object sender,EventArgs e)
   }
   else
   {
-    do
+    a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_AE) != 0)?1:0;
+    if(a != 0)
     {
-      a = (CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_AE) != 0)?1:0;
+      Messages.Text = "使能非即时写模式失败";
+      return;
     }
-    while(a != 0);
     HSB_WriteMode.Value = 20;
     HSB_TransmitMode.Enabled = false;
     Messages.Text = "使能非即时写模式";

@@ -240,14 +240,21 @@ namespace ZenvoVel
 
 		private void Button_Action_Click(object sender, EventArgs e)
 		{
-			while (CommandSendCommon(0, SPID_AC) != 0) ; //Receipt of confirmation from device
+			if (CommandSendCommon(0, SPID_AC) != 0) //Receipt of confirmation from device
+			{
+				Messages.Text = "Failure to perform the previous Non-Real-Time-Write instruction packet";
+				return;
+			}
 			Button_Perform.Enabled = false;
 			Messages.Focus();
 		}
 
 		private void Button_ServoCDN_Click(object sender, EventArgs e)
 		{
-			while (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0) ; //发送时钟标定命令  
+			if (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0) //发送时钟标定命令  
+			{
+				Messages.Text = "Failure to synchronize the clock";
+			}
 		}
 
 		private void Button_SetID_Click(object sender, EventArgs e)
@@ -269,7 +276,11 @@ namespace ZenvoVel
 				}
 				dialog_1.Close();
 				dialog_1.Dispose();
-				while (CommandSendSetID() != 0) ; //Receipt of confirmation from device
+				if (CommandSendSetID() != 0) //Receipt of confirmation from device
+				{
+					Messages.Text = "Failure to set the device's address";
+					return;
+				}
 				while (CommandSendCommon(0, SPID_EE) != 0) ; //Receipt of confirmation from device
 				Messages.Text = "Set the device's address successfully";
 			}

@@ -513,7 +513,8 @@ namespace ZenvoVel
         #region 同步设备相应区的状态
         /// <summary>
         /// Turning baud detection off ("0") sends nothing to the device and only moves the bar.
-        /// Turning it on sends SPID_BB until it succeeds, then locks the bar.
+        /// Turning it on sends SPID_BB once. If that fails, the failure is shown in Messages and
+        /// the handler returns; otherwise the bar is locked.
         /// </summary>
         private void Text_BaudMode_TextChanged(object sender, EventArgs e)
         {
@@ -525,10 +526,12 @@ namespace ZenvoVel
             else
             {
 
-                do
+                Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_BB) == 0);
+                if (Flag)
                 {
-                    Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_BB) == 0);
-                } while (Flag);
+                    this.Messages.Text = "设置波特率模式失败";
+                    return;
+                }
 
                 this.HSB_BaudMode.Value = 20;
                 // Once detection is on, the bar stays disabled. Text_TransmitMode_TextChanged
@@ -620,10 +623,12 @@ namespace ZenvoVel
             bool Flag = this.Text_WriteMode.Text == "0";
             if (Flag)
             {
-                do
+                Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_CE) == 0);
+                if (Flag)
                 {
-                    Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_CE) == 0);
-                } while (Flag);
+                    this.Messages.Text = "使能即时写模式失败";
+                    return;
+                }
                 
                 this.HSB_WriteMode.Value = 0;
                 this.HSB_TransmitMode.Enabled = true;
@@ -635,10 +640,12 @@ namespace ZenvoVel
             }
             else
             {
-                do
+                Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_AE) == 0);
+                if (Flag)
                 {
-                    Flag = !(CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_AE) == 0);
-                } while (Flag);
+                    this.Messages.Text = "使能非即时写模式失败";
+                    return;
+                }
 
                 this.HSB_WriteMode.Value = 20;
                 this.HSB_TransmitMode.Enabled = false;

@@ -45,14 +45,16 @@ namespace ZenvoVel
 
         private void Text_SoftStart_TextChanged(object sender, EventArgs e)
         {
-            // "0" selects soft start and anything else selects conventional start. Each send is
-            // retried with no delay or limit until CommandSendPrivate returns 0, which blocks the
-            // UI thread while it waits.
+            // "0" selects soft start and anything else selects conventional start. The command is
+            // sent once. If CommandSendPrivate does not return 0, the failure is shown in Messages
+            // and the handler returns.
             if (Text_SoftStart.Text == "0")
             {
-                do
+                if (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_BEGIN_FIGURE) != 0)
                 {
-                } while (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_BEGIN_FIGURE) != 0);
+                    Messages.Text = "Failure to enable the Soft-Start mode";
+                    return;
+                }
                 // Setting the bar value here fires its handler again. That handler writes the same
                 // text, so TextChanged does not fire a second time and there is no loop.
                 HSB_SoftStart.Value = 0;
@@ -60,9 +62,11 @@ namespace ZenvoVel
             }
             else
             {
-                do
+                if (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_BEGIN_CUNSTOM) != 0)
                 {
-                } while (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_BEGIN_CUNSTOM) != 0);
+                    Messages.Text = "Failure to enable the Conventional-Start mode";
+                    return;
+                }
                 HSB_SoftStart.Value = 20;
                 Messages.Text = "Enable the Conventional-Start mode";
             }
@@ -78,9 +82,11 @@ namespace ZenvoVel
             }
             else
             {
-                do
+                if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_BB) != 0)
                 {
-                } while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_BB) != 0);
+                    Messages.Text = "Failure to set the baud-rate mode";
+                    return;
+                }
                 HSB_BaudMode.Value = 20;
                 HSB_BaudMode.Enabled = false;
             }
@@ -90,9 +96,11 @@ namespace ZenvoVel
         {
             if (Text_TransmitMode.Text == "0")
             {
-                do
+                if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_DM) != 0)
                 {
-                } while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_DM) != 0);
+                    Messages.Text = "Failure to enable the Bulk-Transmission mode";
+                    return;
+                }
                 // Bulk mode disables every control that sends configuration, so while the device
                 // may ignore serial data, nothing else can be sent to it.
                 HSB_TransmitMode.Value = 0;
@@ -111,9 +119,11 @@ namespace ZenvoVel
             }
             else
             {
-                do
+                if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_DC) != 0)
                 {
-                } while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_DC) != 0);
+                    Messages.Text = "Failure to enable the Control-Transmission mode";
+                    return;
+                }
                 HSB_TransmitMode.Value = 20;
                 Button_Factory.Enabled = true;
                 Button_EEPSAV.Enabled = true;
@@ -139,9 +149,11 @@ namespace ZenvoVel
         {
             if (Text_WriteMode.Text == "0")
             {
-                do
+                if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_CE) != 0)
                 {
-                } while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_CE) != 0);
+                    Messages.Text = "Failure to enable the Real-Time-Write mode";
+                    return;
+                }
                 HSB_WriteMode.Value = 0;
                 // The transmit-mode bar is usable only in real-time write. Perform is disabled
                 // because there is no pending packet to run.
@@ -151,9 +163,11 @@ namespace ZenvoVel
             }
             else
             {
-                do
+                if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_AE) != 0)
                 {
-                } while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_AE) != 0);
+                    Messages.Text = "Failure to enable the Non-Real-Time-Write mode";
+                    return;
+                }
                 HSB_WriteMode.Value = 20;
                 HSB_TransmitMode.Enabled = false;
                 Messages.Text = "Enable the Non-Real-Time-Write mode";
@@ -677,8 +691,9 @@ namespace ZenvoVel
                                     }
                                     // Writing these texts fires their TextChanged handlers. Those
                                     // handlers send transmit, write and soft-start commands to the
-                                    // device until each returns 0, so connecting also forces those
-                                    // three modes.
+                                    // device once each, so connecting also tries to force those
+                                    // three modes. A handler whose send fails shows its failure
+                                    // message and returns.
                                     Text_TransmitMode.Text = "20";
                                     Text_WriteMode.Text = "0";
                                     Text_SoftStart.Text = "20";
@@ -844,18 +859,21 @@ namespace ZenvoVel
         private void Button_Action_Click(object sender, EventArgs e)
         {
             // Perform is always broadcast to address 0, whatever address is in the ID box.
-            do
+            if (0 != CommandSendCommon(0, SPID_AC))
             {
-            } while (0 != CommandSendCommon(0, SPID_AC));
+                Messages.Text = "Failure to perform the previous Non-Real-Time-Write instruction packet";
+                return;
+            }
             Button_Perform.Enabled = false;
             Messages.Focus();
         }
 
         private void Button_ServoCDN_Click(object sender, EventArgs e)
         {
-            do
+            if (0 != CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN))
             {
-            } while (0 != CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN));
+                Messages.Text = "Failure to synchronize the clock";
+            }
         }
 
         private void Button_SetID_Click(object sender, EventArgs e)
@@ -877,9 +895,11 @@ namespace ZenvoVel
                 {
                     dialog.Close();
                     dialog.Dispose();
-                    do
+                    if (0 != CommandSendSetID())
                     {
-                    } while (0 != CommandSendSetID());
+                        Messages.Text = "Failure to set the device's address";
+                        return;
+                    }
                     // The EEPROM save is broadcast too, so it reaches the device after its address
                     // changes.
                     do

@@ -573,29 +573,29 @@ namespace ZenvoVel
         }
 
         /// <summary>
-        /// Each command is sent again and again until the call returns 0. The form does not respond
-        /// while it waits. Text_ID must hold a number from 0 to 255 or Convert.ToByte throws. Any
-        /// text other than "0" selects the second start mode.
+        /// Each command is sent once. If the call does not return 0, a failure message is shown
+        /// and the handler returns. Text_ID must hold a number from 0 to 255 or Convert.ToByte
+        /// throws. Any text other than "0" selects the second start mode.
         /// </summary>
         private void Text_SoftStart_TextChanged(object sender, EventArgs e)
         {
             //初始化方式调试//
             //伺服停止输出再执行开启命令//
 
-            if (Text_SoftStart.Text == "0") { do; while (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_BEGIN_FIGURE) != 0); HSB_SoftStart.Value = 0; Messages.Text = "使能软启动模式"; }
-            else { do; while (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_BEGIN_CUNSTOM) != 0); HSB_SoftStart.Value = 20; Messages.Text = "使能传统启动模式"; }
+            if (Text_SoftStart.Text == "0") { if (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_BEGIN_FIGURE) != 0) { Messages.Text = "使能软启动模式失败"; return; } HSB_SoftStart.Value = 0; Messages.Text = "使能软启动模式"; }
+            else { if (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_BEGIN_CUNSTOM) != 0) { Messages.Text = "使能传统启动模式失败"; return; } HSB_SoftStart.Value = 20; Messages.Text = "使能传统启动模式"; }
         }
 
         /// <summary>
-        /// "0" sends nothing. Any other value sends SPID_BB until the call returns 0 and locks the
-        /// baud mode bar.
+        /// "0" sends nothing. Any other value sends SPID_BB once and locks the baud mode bar. If
+        /// the call does not return 0, a failure message is shown and the bar is left unchanged.
         /// </summary>
         private void Text_BaudMode_TextChanged(object sender, EventArgs e)
         {
             //串口配置调试//
 
             if (Text_BaudMode.Text == "0") { HSB_BaudMode.Value = 0; }
-            else { do; while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_BB) != 0); HSB_BaudMode.Value = 20; HSB_BaudMode.Enabled = false; }
+            else { if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_BB) != 0) { Messages.Text = "设置波特率模式失败"; return; } HSB_BaudMode.Value = 20; HSB_BaudMode.Enabled = false; }
         }
 
         /// <summary>
@@ -608,7 +608,7 @@ namespace ZenvoVel
 
             if (Text_TransmitMode.Text == "0")
             {
-                do; while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_DM) != 0);
+                if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_DM) != 0) { Messages.Text = "使能批量传输模式失败"; return; }
                 HSB_TransmitMode.Value = 0;
                 Button_Factory.Enabled = false;
                 Button_EEPSAV.Enabled = false;
@@ -627,7 +627,7 @@ namespace ZenvoVel
             {
                 // Leaving that mode re-enables the controls. The baud mode bar is re-enabled only
                 // if baud mode is still "0", because 20 is meant to stay locked.
-                do; while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_DC) != 0);
+                if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_DC) != 0) { Messages.Text = "使能控制传输模式失败"; return; }
                 HSB_TransmitMode.Value = 20;
                 Button_Factory.Enabled = true;
                 Button_EEPSAV.Enabled = true;
@@ -657,7 +657,7 @@ namespace ZenvoVel
 
             if (Text_WriteMode.Text == "0")
             {
-                do; while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_CE) != 0);
+                if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_CE) != 0) { Messages.Text = "使能即时写模式失败"; return; }
                 HSB_WriteMode.Value = 0;
                 HSB_TransmitMode.Enabled = true;
                 Button_Action.Enabled = false;
@@ -665,7 +665,7 @@ namespace ZenvoVel
             }
             else
             {
-                do; while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_AE) != 0);
+                if (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_AE) != 0) { Messages.Text = "使能非即时写模式失败"; return; }
                 HSB_WriteMode.Value = 20;
                 HSB_TransmitMode.Enabled = false;
                 Messages.Text = "使能非即时写模式";

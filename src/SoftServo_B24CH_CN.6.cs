@@ -496,8 +496,8 @@ namespace ZenvoVel
 		#region 取得“恢复出厂设定”按钮按下时的相应函数
         private void Button_Factory_Click(Object sender, EventArgs e)
         {
-            // Like the other commands, this retries until CommandSendCommon returns 0 and blocks
-            // the UI thread meanwhile.
+            // SPID_FC gets no reply, so CommandSendCommon returns 0 at once and this loop does
+            // not repeat.
             while (CommandSendCommon(Convert.ToByte(Text_ID.Text), SPID_FC) != 0)
             {
             }
@@ -546,7 +546,7 @@ namespace ZenvoVel
 		#region 取得“动作”按钮按下时的相应函数 
 		private void Button_Action_Click(Object sender, EventArgs e)
 		{
-			while (CommandSendCommon(0x00, SPID_AC) != 0) ;
+			if (CommandSendCommon(0x00, SPID_AC) != 0) { Messages.Text = "执行之前的非即时写操作失败"; return; }
 			Button_Action.Enabled = false;
             Messages.Focus();
         }
@@ -555,7 +555,7 @@ namespace ZenvoVel
         #region 取得“舵机控制器同步”按钮按下时的相应函数 
         private void Button_ServoCDN_Click(Object sender, EventArgs e)
         {
-            while (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0) ;
+            if (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0) { Messages.Text = "时钟同步失败"; }
         }
         #endregion
         #region 取得“S”按钮按下时的相应函数 
@@ -579,7 +579,7 @@ namespace ZenvoVel
                 {
                     Dialog1.Close();
                     Dialog1.Dispose();
-                    while (CommandSendSetID() != 0) ;
+                    if (CommandSendSetID() != 0) { Messages.Text = "地址设置失败"; return; }
                     while (CommandSendCommon(0x00, SPID_EE) != 0) ;
 
                     Messages.Text = "地址设置成功";

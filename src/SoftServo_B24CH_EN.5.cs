@@ -568,7 +568,7 @@ namespace ZenvoVel
         /// </summary>
         private void Button_Action_Click(object sender, EventArgs e)
         {
-            while (CommandSendCommon(0, SPID_AC) != 0);
+            if (CommandSendCommon(0, SPID_AC) != 0) { Messages.Text = "Failure to perform the previous Non-Real-Time-Write instruction packet"; return; }
 
             // Perform is disabled after one use and only comes back after another Send.
             Button_Perform.Enabled = false;
@@ -577,7 +577,7 @@ namespace ZenvoVel
 
         private void Button_ServoCDN_Click(object sender, EventArgs e)
         {
-            while (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0);
+            if (CommandSendPrivate(Convert.ToByte(Text_ID.Text), CMD_CLOCK_CDN) != 0) { Messages.Text = "Failure to synchronize the clock"; }
         }
 
         /// <summary>
@@ -604,7 +604,7 @@ namespace ZenvoVel
                 MessageBox.Close();
                 MessageBox.Dispose();
 
-                while (CommandSendSetID() != 0);
+                if (CommandSendSetID() != 0) { Messages.Text = "Failure to set the device's address"; return; }
                 while (CommandSendCommon(0, SPID_EE) != 0);
 
                 Messages.Text = "Set the device's address successfully";

@@ -444,12 +444,12 @@ namespace ZenvoVel
         }
         private void Text_SoftStart_TextChanged(System.Object sender, EventArgs e)
         {
-            // "0" selects soft start and any other text selects conventional start. The send is
-            // retried until CommandSendPrivate returns 0, so the UI waits here until the board
-            // command succeeds.
+            // "0" selects soft start and any other text selects conventional start. The command
+            // is sent once. If CommandSendPrivate does not return 0, a failure message is shown
+            // and the handler returns.
             if (this.Text_SoftStart.Text == "0")
             {
-                while (this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_FIGURE) != 0) ;
+                if (this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_FIGURE) != 0) { this.Messages.Text = "Failure to enable the Soft-Start mode"; return; }
                 // Setting the scroll bar after the send keeps it in step when the text was changed
                 // directly. Its ValueChanged writes the same text back, which raises no further
                 // event.
@@ -458,32 +458,33 @@ namespace ZenvoVel
             }
             else
             {
-                while (this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_CUNSTOM) != 0) ;
+                if (this.CommandSendPrivate(Convert.ToByte(this.Text_ID.Text), CMD_BEGIN_CUNSTOM) != 0) { this.Messages.Text = "Failure to enable the Conventional-Start mode"; return; }
                 this.HSB_SoftStart.Value = 20;
                 this.Messages.Text = "Enable the Conventional-Start mode";
             }
         }
         private void Text_BaudMode_TextChanged(System.Object sender, EventArgs e)
         {
-            // Returning to "0" sends nothing. Only the switch to 20 sends SPID_BB, retrying until
-            // it returns 0, and then locks the control.
+            // Returning to "0" sends nothing. Only the switch to 20 sends SPID_BB, once, and then
+            // locks the control. If the send does not return 0, a failure message is shown and
+            // the handler returns with the control unchanged.
             if (this.Text_BaudMode.Text == "0")
                 this.HSB_BaudMode.Value = 0;
             else
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_BB) != 0) ;
+                if (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_BB) != 0) { this.Messages.Text = "Failure to set the baud-rate mode"; return; }
                 this.HSB_BaudMode.Value = 20;
                 this.HSB_BaudMode.Enabled = false;
             }
         }
         private void Text_TransmitMode_TextChanged(System.Object sender, EventArgs e)
         {
-            // Bulk transmission: SPID_DM is retried until it succeeds. Then every control that
-            // issues single commands or edits PWM limits is disabled, leaving only the speed
-            // channels active.
+            // Bulk transmission: SPID_DM is sent once. If it does not return 0, a failure message
+            // is shown and the handler returns. Otherwise every control that issues single
+            // commands or edits PWM limits is disabled, leaving only the speed channels active.
             if (this.Text_TransmitMode.Text == "0")
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DM) != 0) ;
+                if (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DM) != 0) { this.Messages.Text = "Failure to enable the Bulk-Transmission mode"; return; }
                 this.HSB_TransmitMode.Value = 0;
                 this.Button_Factory.Enabled = false;
                 this.Button_EEPSAV.Enabled = false;
@@ -500,7 +501,7 @@ namespace ZenvoVel
             }
             else
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DC) != 0) ;
+                if (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_DC) != 0) { this.Messages.Text = "Failure to enable the Control-Transmission mode"; return; }
                 this.HSB_TransmitMode.Value = 20;
                 this.Button_Factory.Enabled = true;
                 this.Button_EEPSAV.Enabled = true;
@@ -523,10 +524,11 @@ namespace ZenvoVel
         {
             // Real-time write re-enables the transmission switch and disables Button_Perform.
             // Non-real-time write locks the transmission switch in its current state. Each command
-            // is retried until it returns 0.
+            // is sent once. If it does not return 0, a failure message is shown and the handler
+            // returns.
             if (this.Text_WriteMode.Text == "0")
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_CE) != 0) ;
+                if (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_CE) != 0) { this.Messages.Text = "Failure to enable the Real-Time-Write mode"; return; }
                 this.HSB_WriteMode.Value = 0;
                 this.HSB_TransmitMode.Enabled = true;
                 this.Button_Perform.Enabled = false;
@@ -534,7 +536,7 @@ namespace ZenvoVel
             }
             else
             {
-                while (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_AE) != 0) ;
+                if (this.CommandSendCommon(Convert.ToByte(this.Text_ID.Text), SPID_AE) != 0) { this.Messages.Text = "Failure to enable the Non-Real-Time-Write mode"; return; }
                 this.HSB_WriteMode.Value = 20;
                 // Button_Perform is not touched in this branch, so whatever state it had before
                 // stays unchanged.

@@ -917,14 +917,19 @@ namespace ZenvoVel
 			}
 			else
 			{
-				while(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_BB)!=0);
+				if(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_BB)!=0)
+				{
+					Messages.Text="Failure to set the baud-rate mode";
+					return;
+				}
 				HSB_BaudMode.Value=20;
 				HSB_BaudMode.Enabled=false;
 			}
 		}
 		/// <summary>
-		/// Mode 0 sends SPID_DM, and any other value sends SPID_DC. The send is retried until it
-		/// returns 0, then the form's controls are updated to match the new mode.
+		/// Mode 0 sends SPID_DM, and any other value sends SPID_DC. The command is sent once. If the
+		/// call does not return 0, the failure is shown and the handler returns; otherwise the form's
+		/// controls are updated to match the new mode.
 		/// </summary>
 		private void Text_TransmitMode_TextChanged(object sender, System.EventArgs e)
 		{
@@ -932,7 +937,11 @@ namespace ZenvoVel
 			// this mode is active.
 			if(Text_TransmitMode.Text=="0")
 			{
-				while(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_DM)!=0);
+				if(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_DM)!=0)
+				{
+					Messages.Text="Failure to enable the Bulk-Transmission mode";
+					return;
+				}
 				HSB_TransmitMode.Value=0;
 				Button_Factory.Enabled=false;
 				Button_EEPSAV.Enabled=false;
@@ -949,7 +958,11 @@ namespace ZenvoVel
 			}
 			else
 			{
-				while(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_DC)!=0);
+				if(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_DC)!=0)
+				{
+					Messages.Text="Failure to enable the Control-Transmission mode";
+					return;
+				}
 				HSB_TransmitMode.Value=20;
 				Button_Factory.Enabled=true;
 				Button_EEPSAV.Enabled=true;
@@ -971,8 +984,8 @@ namespace ZenvoVel
 			}
 		}
 		/// <summary>
-		/// Mode 0 sends SPID_CE, and any other value sends SPID_AE. Each send is retried until it
-		/// returns 0.
+		/// Mode 0 sends SPID_CE, and any other value sends SPID_AE. Each command is sent once. If the
+		/// call does not return 0, the failure is shown and the handler returns.
 		/// </summary>
 		private void Text_WriteMode_TextChanged(object sender, System.EventArgs e)
 		{
@@ -980,7 +993,11 @@ namespace ZenvoVel
 			// Button_Perform. Nothing in this handler enables it again.
 			if(Text_WriteMode.Text=="0")
 			{
-				while(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_CE)!=0);
+				if(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_CE)!=0)
+				{
+					Messages.Text="Failure to enable the Real-Time-Write mode";
+					return;
+				}
 				HSB_WriteMode.Value=0;
 				HSB_TransmitMode.Enabled=true;
 				Button_Perform.Enabled=false;
@@ -988,7 +1005,11 @@ namespace ZenvoVel
 			}
 			else
 			{
-				while(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_AE)!=0);	
+				if(CommandSendCommon(Convert.ToByte(Text_ID.Text),SPID_AE)!=0)
+				{
+					Messages.Text="Failure to enable the Non-Real-Time-Write mode";
+					return;
+				}
 				HSB_WriteMode.Value=20;
 				HSB_TransmitMode.Enabled=false;
 				Messages.Text="Enable the Non-Real-Time-Write mode";
