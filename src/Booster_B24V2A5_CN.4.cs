@@ -541,9 +541,9 @@ namespace ZenvoVel
             if ((CBox_SerialPort.Text != String.Empty))		//改变波特率后存在串行端口
             {
                 // The port is reopened only when a port is selected, the rate is within
-                // BaudRateMin to BaudRateMax, and the rate actually differs. Re-entering the
-                // handler with the same rate therefore does nothing.
-                if (System.Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && System.Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax && com.BaudRate != System.Convert.ToInt32(Text_BaudRate.Text))
+                // BaudRateMin to BaudRateMax, and the rate actually differs or the port is closed.
+                // Re-entering the handler with the same rate on an open port therefore does nothing.
+                if (System.Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && System.Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax && (com.BaudRate != System.Convert.ToInt32(Text_BaudRate.Text) || !com.IsOpen))
                 {	//波特率在最小值和最大值之间
                     if (com.IsOpen)
                     {

@@ -278,7 +278,7 @@ namespace ZenvoVel {
 		}
 		/// <summary>
 		/// Baud rate change. The port is rebuilt only when the rate is in range and differs from
-		/// the current one. Non-matching text is reset to BaudRateDefault first, which re-fires
+		/// the current one, or the port is closed. Non-matching text is reset to BaudRateDefault first, which re-fires
 		/// this handler.
 		/// </summary>
 		private void Text_BaudRate_TextChanged(object sender, System.EventArgs e) {
@@ -286,7 +286,7 @@ namespace ZenvoVel {
 				Text_BaudRate.Text = Convert.ToString(BaudRateDefault);
 			}
 			if (CBox_SerialPort.Text != string.Empty) {
-				if ((Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax) && (com.BaudRate != Convert.ToInt32(Text_BaudRate.Text))) {
+				if ((Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax) && (com.BaudRate != Convert.ToInt32(Text_BaudRate.Text) || !com.IsOpen)) {
 					if (com.IsOpen == true) {
 						// The port is closed before its settings change, and unread bytes at the
 						// old rate are dropped with it.

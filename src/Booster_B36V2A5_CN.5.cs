@@ -548,10 +548,10 @@ namespace ZenvoVel
                 return;
             }
 
-            // Returning when the rate is unchanged stops the reset below from running again when
-            // the box is reassigned the same value.
+            // Returning when the rate is unchanged on an open port stops the reset below from
+            // running again when the box is reassigned the same value.
             if (Convert.ToInt32(Text_BaudRate.Text) < BaudRateMin || Convert.ToInt32(Text_BaudRate.Text) > BaudRateMax ||
-                com.BaudRate == Convert.ToInt32(Text_BaudRate.Text))
+                (com.BaudRate == Convert.ToInt32(Text_BaudRate.Text) && com.IsOpen))
             {
                 return;
             }

@@ -700,10 +700,10 @@ namespace ZenvoVel
             if (this.CBox_SerialPort.Text != String.Empty)
             {
                 // The port is reopened only when the rate is in range and differs from the current
-                // one. This also keeps the reassignment of Text above from reopening the port a
-                // second time.
+                // one, or the port is closed. This also keeps the reassignment of Text above from
+                // reopening an open port a second time.
                 if (System.Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && System.Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax
-                    && this.com.BaudRate != System.Convert.ToInt32(Text_BaudRate.Text))
+                    && (this.com.BaudRate != System.Convert.ToInt32(Text_BaudRate.Text) || !this.com.IsOpen))
                 {
                     if (this.com.IsOpen)
                     {

@@ -30,10 +30,10 @@ namespace ZenvoVel
                 guard = System.Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && System.Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax;
                 if(guard == true)
                 {
-                    // Reopening only when the rate really differs means retyping the current rate,
-                    // or the reset to the default above when it equals the open rate, leaves the
-                    // connection alone.
-                    if (com.BaudRate != System.Convert.ToInt32(Text_BaudRate.Text)) // 当波特率有变化时，才改变波特率
+                    // Reopening only when the rate really differs, or the port is closed, means
+                    // retyping the current rate, or the reset to the default above when it equals
+                    // the open rate, leaves the connection alone.
+                    if (com.BaudRate != System.Convert.ToInt32(Text_BaudRate.Text) || !com.IsOpen) // 当波特率有变化时，才改变波特率
                     {
                         // 对串口执行操作
                         guard = com.IsOpen;

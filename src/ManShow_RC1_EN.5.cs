@@ -24,10 +24,10 @@ namespace ZenvoVel
 			if (!flag)
 			{
 				// The port is reconfigured only when the value is inside BaudRateMin..BaudRateMax
-				// and differs from the port's current rate. Partial entries typed on the way to a
-				// valid rate are skipped. A repeated event carrying the same rate does not reopen
-				// the port.
-				flag = (Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax) && com.BaudRate != Convert.ToInt32(Text_BaudRate.Text);
+				// and differs from the port's current rate, or the port is closed. Partial entries
+				// typed on the way to a valid rate are skipped. A repeated event carrying the same
+				// rate does not reopen an open port.
+				flag = (Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax) && (com.BaudRate != Convert.ToInt32(Text_BaudRate.Text) || !com.IsOpen);
 				if (flag)
 				{
 					flag = com.IsOpen;

@@ -185,8 +185,9 @@ namespace ZenvoVel
             if (SerialPort.Text != string.Empty)
             {
                 // The port is reopened only for an in-range rate that differs from the current
-                // one. Out-of-range rates are left in the box but not applied.
-                if (Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax && com.BaudRate != Convert.ToInt32(Text_BaudRate.Text))
+                // one, or while the port is closed. Out-of-range rates are left in the box but not
+                // applied.
+                if (Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax && (com.BaudRate != Convert.ToInt32(Text_BaudRate.Text) || !com.IsOpen))
                 {
                     if (com.IsOpen == true)
                     {

@@ -685,8 +685,9 @@ namespace ZenvoVel
             if (SerialPort.Text != string.Empty)
             {
                 // The port is reopened only for a rate within BaudRateMin..BaudRateMax that
-                // differs from the current one. Retyping the same rate does nothing.
-                if ((Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax) && com.BaudRate != Convert.ToInt32(Text_BaudRate.Text))
+                // differs from the current one, or while the port is closed. Retyping the same
+                // rate on an open port does nothing.
+                if ((Convert.ToInt32(Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(Text_BaudRate.Text) <= BaudRateMax) && (com.BaudRate != Convert.ToInt32(Text_BaudRate.Text) || !com.IsOpen))
                 {
                     // An open port has to be closed before its name and rate are reassigned. The
                     // unread input is dropped first.

@@ -556,9 +556,10 @@ namespace ZenvoVel
             if (this.SerialPort.Text != string.Empty)
             {
                 // The port is reconfigured only when the rate is within BaudRateMin..BaudRateMax
-                // and differs from the current one. Re-entering the same rate does nothing, and an
-                // out-of-range rate leaves the text unchanged.
-                if (Convert.ToInt32(this.Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(this.Text_BaudRate.Text) <= BaudRateMax && this.com.BaudRate != Convert.ToInt32(this.Text_BaudRate.Text))
+                // and differs from the current one, or the port is closed. Re-entering the same
+                // rate on an open port does nothing, and an out-of-range rate leaves the text
+                // unchanged.
+                if (Convert.ToInt32(this.Text_BaudRate.Text) >= BaudRateMin && Convert.ToInt32(this.Text_BaudRate.Text) <= BaudRateMax && (this.com.BaudRate != Convert.ToInt32(this.Text_BaudRate.Text) || !this.com.IsOpen))
                 {
                     // The port is closed before PortName and BaudRate are changed. Pending input
                     // is discarded first so bytes received at the old rate are never read at the
