@@ -170,6 +170,12 @@ namespace ZenvoVel.Tests
                 b.Click("Button_Send");
                 Assert.Equal(0, b.Board.Registers[12]);
             }
+            using (var b = Connected(w, c => c.Board.Registers[17] = 30))   // a limit the list lacks: nothing selected
+            {
+                b.Click("Button_Send");
+                Assert.Equal(M(b, "Send successfully", "发送成功"), b.Text("Messages"));
+                Assert.Equal(0, b.Board.Registers[17]);
+            }
         }
 
         [Theory, MemberData(nameof(Windows))]
@@ -288,6 +294,12 @@ namespace ZenvoVel.Tests
                 Assert.Equal(M(b, "Failure to disable the over-current protection", "失能过流保护功能失败"), b.Text("Messages"));
                 Assert.Equal(1, r[11]);
                 Assert.Equal(3, Got(b, 0x12, 0x03, 11, 0).Count);
+                // A refused auto restart goes back without writing the opposite value (the board answers after 3 s).
+                using (new System.Threading.Timer(_ => r[7] = 9, null, 3000, System.Threading.Timeout.Infinite))
+                    b.C<HScrollBar>("HSB_AutoStart").Value = 0;
+                Assert.Equal(M(b, "Failure to enable the auto-start mode", "使能自动重启模式失败"), b.Text("Messages"));
+                Assert.Equal(20, b.C<HScrollBar>("HSB_AutoStart").Value);
+                Assert.Empty(Got(b, 0x12, 0x03, 10, 0));
             }
         }
 

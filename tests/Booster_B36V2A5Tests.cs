@@ -131,6 +131,12 @@ namespace ZenvoVel.Tests
                 b.Click("Button_Send");
                 Assert.Equal(35, r[14]);
             }
+            using (var b = Open(w, r => r[17] = 30))      // a limit the list lacks: nothing selected
+            {
+                b.Click("Button_Send");
+                Says(b, "发送成功", "Send successfully");
+                Assert.Equal(0, b.Board.Registers[17]);
+            }
         }
 
         [Theory, MemberData(nameof(Windows))]
@@ -229,6 +235,11 @@ namespace ZenvoVel.Tests
                 Slide(b, "HSB_CmdContinuous", 0);
                 Says(b, "使能指令持续模式失败", "Failure to enable the Command-Continued mode");
                 Assert.Equal(1, r[8]);
+                using (new System.Threading.Timer(_ => r[7] = 1, null, 3000, System.Threading.Timeout.Infinite))
+                    Slide(b, "HSB_AutoStart", 20);   // refused: back to 0 with no opposite write (the board answers after 3 s)
+                Says(b, "使能非自动重启模式失败", "Failure to disable the auto-start mode");
+                Assert.Equal(0, b.C<HScrollBar>("HSB_AutoStart").Value);
+                Assert.Equal(1, r[10]);
             }
         }
 
@@ -333,7 +344,7 @@ namespace ZenvoVel.Tests
             using (var b = Open(w))
             {
                 // box, a good value, one past the limit (the stored value comes back), the stored value
-                foreach (var t in new[] { new[] { "Text_ID", "7", "127", "1" }, new[] { "Text_LimitedT", "95", "101", "80" },
+                foreach (var t in new[] { new[] { "Text_ID", "7", "127", "1" }, new[] { "Text_ID", "7", "1.5", "1" }, new[] { "Text_LimitedT", "95", "101", "80" },
                     new[] { "Text_UnderV", "40", "191", "50" }, new[] { "Text_OverV", "150", "191", "190" },
                     new[] { "Text_TimeoutIA", "250", "251", "20" }, new[] { "Text_TimeoutIB", "1", "999", "20" }, new[] { "Text_TimeoutIAB", "5", "x", "20" } })
                 {

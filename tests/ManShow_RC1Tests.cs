@@ -297,6 +297,11 @@ namespace ZenvoVel.Tests
                 Application.DoEvents();
                 Assert.Equal(0xBC, b.Board.Registers[6]);
                 Assert.Equal("20", b.Text("Text_SoftStart"));
+                b.Board.Registers[7] = 9;                 // no answer: one try, then the failure shows (the board answers after 3 s)
+                using (new System.Threading.Timer(_ => b.Board.Registers[7] = 1, null, 3000, System.Threading.Timeout.Infinite))
+                    b.C<HScrollBar>("HSB_TransmitMode").Value = 6;
+                Application.DoEvents();
+                Assert.Equal(L(b, "使能批量传输模式失败", "Failure to enable the Bulk-Transmission mode"), b.Text("Messages"));
             }
         }
 
@@ -509,7 +514,7 @@ namespace ZenvoVel.Tests
         {
             using (var b = new Bench(window, "manshow-rc1"))
             {
-                foreach (var c in new[] { new[] { "Text_ID", "127", "1" }, new[] { "Text_ID", "abc", "1" }, new[] { "Text_ID", "0", "0" },
+                foreach (var c in new[] { new[] { "Text_ID", "127", "1" }, new[] { "Text_ID", "abc", "1" }, new[] { "Text_ID", "1.5", "1" }, new[] { "Text_ID", "0", "0" },
                     new[] { "Text_ID", "126", "126" }, new[] { "Text_PWM_Cycle", "x", "20" }, new[] { "Text_PWM_Cycle", "35", "35" },
                     new[] { "Text_Delay", "", "1000" }, new[] { "Text_Delay", "250", "250" } })
                 {

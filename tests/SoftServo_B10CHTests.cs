@@ -309,6 +309,10 @@ namespace ZenvoVel.Tests
                 Assert.True(Got(b, 0x02, 0x02, 0x74));
                 Assert.Equal(1, b.Board.Registers[0]);
                 Assert.False(On(b, "HSB_BaudMode"));
+                b.Board.Registers[7] = 9;                  // no answer: one try, then the failure shows (the board answers after 3 s)
+                using (new System.Threading.Timer(_ => b.Board.Registers[7] = 1, null, 3000, System.Threading.Timeout.Infinite))
+                    Switch(b, "HSB_WriteMode", 20);
+                Say(b, "使能非即时写模式失败", "Failure to enable the Non-Real-Time-Write mode");
             }
         }
 
@@ -505,7 +509,7 @@ namespace ZenvoVel.Tests
             {
                 foreach (var c in new[] { ("Text_ID", "127", "1"), ("Text_ID", "abc", "1"), ("Text_ID", "126", "126"),
                     ("Text_PWM_Cycle", "x", "20"), ("Text_Delay", "", "1000"),
-                    ("Text_Delay", "300", "300"), ("Text_PCH4", "x", "125"), ("Text_SCH4", "x", "1") })
+                    ("Text_Delay", "300", "300"), ("Text_PCH4", "x", "125"), ("Text_PCH4", "1.5", "125"), ("Text_SCH4", "x", "1") })
                 {
                     b.Type(c.Item1, c.Item2);
                     Assert.Equal(c.Item3, b.Text(c.Item1));

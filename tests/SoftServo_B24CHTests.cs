@@ -330,6 +330,10 @@ namespace ZenvoVel.Tests
                 Is(1, () => b.Board.Registers[0]);
                 Assert.False(hsb("BaudMode").Enabled);
                 Assert.Equal("20", b.Text("Text_BaudMode"));
+                b.Board.Registers[7] = 9;                                   // no answer: one try, then the failure shows
+                using (new System.Threading.Timer(_ => b.Board.Registers[7] = 1, null, 3000, System.Threading.Timeout.Infinite))
+                    hsb("TransmitMode").Value = 0;
+                Assert.Equal(T(b, "使能批量传输模式失败", "Failure to enable the Bulk-Transmission mode"), b.Text("Messages"));
             }
         }
 
@@ -519,7 +523,7 @@ namespace ZenvoVel.Tests
         {
             using (var b = new Bench(w, Board, open: false))
             {
-                foreach (var c in new[] { ("Text_ID", "126", "126"), ("Text_ID", "127", "1"), ("Text_ID", "-2", "1"), ("Text_ID", "x", "1"),
+                foreach (var c in new[] { ("Text_ID", "126", "126"), ("Text_ID", "127", "1"), ("Text_ID", "-2", "1"), ("Text_ID", "x", "1"), ("Text_ID", "1.5", "1"),
                     ("Text_PWM_Cycle", "250", "250"), ("Text_PWM_Cycle", "5ms", "20"), ("Text_Delay", "250", "250"), ("Text_Delay", "", "1000") })
                 {
                     b.Type(c.Item1, c.Item2);
