@@ -804,8 +804,7 @@ namespace ZenvoVel
         /// </summary>
         private void Text_PCH1_TextChanged(object sender, System.EventArgs e)
         {
-            short parsedValue;
-            if (!regex.IsMatch(Text_PCH1.Text) || !short.TryParse(Text_PCH1.Text, out parsedValue))
+            if (!regex.IsMatch(Text_PCH1.Text) || !short.TryParse(Text_PCH1.Text, out _))
             {
                 Text_PCH1.Text = System.Convert.ToString(MidValue);
             }

@@ -684,8 +684,7 @@ namespace ZenvoVel
 			// Text that is not a number, or is outside PosMin..PosMax, is replaced by MidValue.
 			// That assignment raises TextChanged again, and the second pass then stores and sends
 			// MidValue.
-			short parsed;
-			if (!this.regex.IsMatch(this.Text_PCH1.Text) || !short.TryParse(this.Text_PCH1.Text, out parsed))
+			if (!this.regex.IsMatch(this.Text_PCH1.Text) || !short.TryParse(this.Text_PCH1.Text, out _))
 			{
 				this.Text_PCH1.Text = Convert.ToString((int)SoftServo_B10CH_EN.MidValue);
 			}
@@ -746,8 +745,7 @@ namespace ZenvoVel
 
 		private void Text_PCH2_TextChanged(object sender, EventArgs e)
 		{
-			short parsed;
-			if (!this.regex.IsMatch(this.Text_PCH2.Text) || !short.TryParse(this.Text_PCH2.Text, out parsed))
+			if (!this.regex.IsMatch(this.Text_PCH2.Text) || !short.TryParse(this.Text_PCH2.Text, out _))
 			{
 				this.Text_PCH2.Text = Convert.ToString((int)SoftServo_B10CH_EN.MidValue);
 			}
@@ -804,8 +802,7 @@ namespace ZenvoVel
 
 		private void Text_PCH3_TextChanged(object sender, EventArgs e)
 		{
-			short parsed;
-			if (!this.regex.IsMatch(this.Text_PCH3.Text) || !short.TryParse(this.Text_PCH3.Text, out parsed))
+			if (!this.regex.IsMatch(this.Text_PCH3.Text) || !short.TryParse(this.Text_PCH3.Text, out _))
 			{
 				this.Text_PCH3.Text = Convert.ToString((int)SoftServo_B10CH_EN.MidValue);
 			}
