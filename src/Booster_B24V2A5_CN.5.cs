@@ -104,7 +104,7 @@ namespace ZenvoVel
 			}
 		}
 
-		private void SoftServo_B10CH_MouseDown(object sender, MouseEventArgs e)
+		private void Booster_B24V2A5_CN_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -118,7 +118,7 @@ namespace ZenvoVel
 			}
 		}
 
-		private void SoftServo_B10CH_MouseMove(object sender, MouseEventArgs e)
+		private void Booster_B24V2A5_CN_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (isMouseDown)
 			{
@@ -128,7 +128,7 @@ namespace ZenvoVel
 			}
 		}
 
-		private void SoftServo_B10CH_MouseUp(object sender, MouseEventArgs e)
+		private void Booster_B24V2A5_CN_MouseUp(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{

@@ -559,7 +559,7 @@ namespace ZenvoVel
         /// Starts a drag of the form by its client area. The offset adds the caption and border
         /// sizes, so the form's top-left corner stays at the same distance from the cursor.
         /// </summary>
-        private void SoftServo_B10CH_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void Booster_B24V2A5_EN_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -572,7 +572,7 @@ namespace ZenvoVel
             }
         }
 
-        private void SoftServo_B10CH_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void Booster_B24V2A5_EN_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (isMouseDown)
             {
@@ -584,7 +584,7 @@ namespace ZenvoVel
             }
         }
 
-        private void SoftServo_B10CH_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void Booster_B24V2A5_EN_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {

@@ -1858,9 +1858,9 @@ namespace ZenvoVel
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Booster_B36V2A5_CN";
             this.Load += new System.EventHandler(this.Booster_B36V2A5_CN_Load);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.SoftServo_B10CH_MouseUp);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SoftServo_B10CH_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.SoftServo_B10CH_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Booster_B36V2A5_CN_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Booster_B36V2A5_CN_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Booster_B36V2A5_CN_MouseMove);
             this.groupBox1.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();

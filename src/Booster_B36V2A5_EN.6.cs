@@ -1619,9 +1619,9 @@ namespace ZenvoVel
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Booster_B36V2A5_EN";
             this.Load += new System.EventHandler(this.Booster_B36V2A5_EN_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SoftServo_B10CH_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.SoftServo_B10CH_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.SoftServo_B10CH_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Booster_B36V2A5_EN_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Booster_B36V2A5_EN_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Booster_B36V2A5_EN_MouseUp);
             this.groupBox1.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();

@@ -169,7 +169,7 @@ namespace ZenvoVel
         /// the cursor's screen position in MouseMove gives the new window location, so the window
         /// keeps its grip point while dragged.
         /// </summary>
-        private void SoftServo_B10CH_MouseDown(object sender, MouseEventArgs e)    //窗体的鼠标按下事件  
+        private void Booster_B36V2A5_EN_MouseDown(object sender, MouseEventArgs e)    //窗体的鼠标按下事件  
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -179,7 +179,7 @@ namespace ZenvoVel
                 isMouseDown = true;
             }
         }
-        private void SoftServo_B10CH_MouseMove(object sender, MouseEventArgs e)    //窗体鼠标移动事件  
+        private void Booster_B36V2A5_EN_MouseMove(object sender, MouseEventArgs e)    //窗体鼠标移动事件  
         {
             // Moves the window only while the left button is held after a MouseDown on this form.
             if (isMouseDown)
@@ -189,7 +189,7 @@ namespace ZenvoVel
                 Location = mousePos;
             }
         }
-        private void SoftServo_B10CH_MouseUp(object sender, MouseEventArgs e)      //窗体的鼠标停止按下事件  
+        private void Booster_B36V2A5_EN_MouseUp(object sender, MouseEventArgs e)      //窗体的鼠标停止按下事件  
         {
             // Only a left-button release ends the drag, matching the left-button-only start in
             // MouseDown.
