@@ -1,771 +1,1110 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace ZenvoVel
 {
-    public partial class ManShow_RC1_CN
+    public partial class ManShow_RC1_CN : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart4()
-        {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ManShow_RC1_CN));
-            VSB_SCH15.TabIndex = 94;
-            VSB_SCH15.Value = 1;
-            VSB_SCH15.MouseLeave += new System.EventHandler(this.VSB_SCH15_MouseLeave);
-            VSB_SCH15.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH15_Scroll);
-            VSB_SCH15.MouseHover += new System.EventHandler(this.VSB_SCH15_MouseHover);
-            VSB_SCH15.MouseEnter += new System.EventHandler(this.VSB_SCH15_MouseEnter);
-            // 
-            // VSB_SCH16
-            // 
-            VSB_SCH16.Location = new System.Drawing.Point(693, 27);
-            VSB_SCH16.Maximum = 259;
-            VSB_SCH16.Minimum = 1;
-            VSB_SCH16.Name = "VSB_SCH16";
-            VSB_SCH16.Size = new System.Drawing.Size(20, 150);
-            VSB_SCH16.TabIndex = 95;
-            VSB_SCH16.Value = 1;
-            VSB_SCH16.MouseLeave += new System.EventHandler(this.VSB_SCH16_MouseLeave);
-            VSB_SCH16.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH16_Scroll);
-            VSB_SCH16.MouseHover += new System.EventHandler(this.VSB_SCH16_MouseHover);
-            VSB_SCH16.MouseEnter += new System.EventHandler(this.VSB_SCH16_MouseEnter);
-            // 
-            // VSB_SCH17
-            // 
-            VSB_SCH17.Location = new System.Drawing.Point(738, 27);
-            VSB_SCH17.Maximum = 259;
-            VSB_SCH17.Minimum = 1;
-            VSB_SCH17.Name = "VSB_SCH17";
-            VSB_SCH17.Size = new System.Drawing.Size(20, 150);
-            VSB_SCH17.TabIndex = 96;
-            VSB_SCH17.Value = 1;
-            VSB_SCH17.MouseLeave += new System.EventHandler(this.VSB_SCH17_MouseLeave);
-            VSB_SCH17.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH17_Scroll);
-            VSB_SCH17.MouseHover += new System.EventHandler(this.VSB_SCH17_MouseHover);
-            VSB_SCH17.MouseEnter += new System.EventHandler(this.VSB_SCH17_MouseEnter);
-            // 
-            // VSB_SCH18
-            // 
-            VSB_SCH18.Location = new System.Drawing.Point(783, 27);
-            VSB_SCH18.Maximum = 259;
-            VSB_SCH18.Minimum = 1;
-            VSB_SCH18.Name = "VSB_SCH18";
-            VSB_SCH18.Size = new System.Drawing.Size(20, 150);
-            VSB_SCH18.TabIndex = 97;
-            VSB_SCH18.Value = 1;
-            VSB_SCH18.MouseLeave += new System.EventHandler(this.VSB_SCH18_MouseLeave);
-            VSB_SCH18.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH18_Scroll);
-            VSB_SCH18.MouseHover += new System.EventHandler(this.VSB_SCH18_MouseHover);
-            VSB_SCH18.MouseEnter += new System.EventHandler(this.VSB_SCH18_MouseEnter);
-            // 
-            // VSB_SCH19
-            // 
-            VSB_SCH19.Location = new System.Drawing.Point(828, 27);
-            VSB_SCH19.Maximum = 259;
-            VSB_SCH19.Minimum = 1;
-            VSB_SCH19.Name = "VSB_SCH19";
-            VSB_SCH19.Size = new System.Drawing.Size(20, 150);
-            VSB_SCH19.TabIndex = 98;
-            VSB_SCH19.Value = 1;
-            VSB_SCH19.MouseLeave += new System.EventHandler(this.VSB_SCH19_MouseLeave);
-            VSB_SCH19.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH19_Scroll);
-            VSB_SCH19.MouseHover += new System.EventHandler(this.VSB_SCH19_MouseHover);
-            VSB_SCH19.MouseEnter += new System.EventHandler(this.VSB_SCH19_MouseEnter);
-            // 
-            // VSB_SCH20
-            // 
-            VSB_SCH20.Location = new System.Drawing.Point(873, 27);
-            VSB_SCH20.Maximum = 259;
-            VSB_SCH20.Minimum = 1;
-            VSB_SCH20.Name = "VSB_SCH20";
-            VSB_SCH20.Size = new System.Drawing.Size(20, 150);
-            VSB_SCH20.TabIndex = 99;
-            VSB_SCH20.Value = 1;
-            VSB_SCH20.MouseLeave += new System.EventHandler(this.VSB_SCH20_MouseLeave);
-            VSB_SCH20.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH20_Scroll);
-            VSB_SCH20.MouseHover += new System.EventHandler(this.VSB_SCH20_MouseHover);
-            VSB_SCH20.MouseEnter += new System.EventHandler(this.VSB_SCH20_MouseEnter);
-            // 
-            // VSB_SCH21
-            // 
-            VSB_SCH21.Location = new System.Drawing.Point(918, 27);
-            VSB_SCH21.Maximum = 259;
-            VSB_SCH21.Minimum = 1;
-            VSB_SCH21.Name = "VSB_SCH21";
-            VSB_SCH21.Size = new System.Drawing.Size(20, 150);
-            VSB_SCH21.TabIndex = 116;
-            VSB_SCH21.Value = 1;
-            VSB_SCH21.MouseLeave += new System.EventHandler(this.VSB_SCH21_MouseLeave);
-            VSB_SCH21.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH21_Scroll);
-            VSB_SCH21.MouseHover += new System.EventHandler(this.VSB_SCH21_MouseHover);
-            VSB_SCH21.MouseEnter += new System.EventHandler(this.VSB_SCH21_MouseEnter);
-            // 
-            // VSB_SCH22
-            // 
-            VSB_SCH22.Location = new System.Drawing.Point(963, 27);
-            VSB_SCH22.Maximum = 259;
-            VSB_SCH22.Minimum = 1;
-            VSB_SCH22.Name = "VSB_SCH22";
-            VSB_SCH22.Size = new System.Drawing.Size(20, 150);
-            VSB_SCH22.TabIndex = 117;
-            VSB_SCH22.Value = 1;
-            VSB_SCH22.MouseLeave += new System.EventHandler(this.VSB_SCH22_MouseLeave);
-            VSB_SCH22.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH22_Scroll);
-            VSB_SCH22.MouseHover += new System.EventHandler(this.VSB_SCH22_MouseHover);
-            VSB_SCH22.MouseEnter += new System.EventHandler(this.VSB_SCH22_MouseEnter);
-            // 
-            // VSB_SCH23
-            // 
-            VSB_SCH23.Location = new System.Drawing.Point(1008, 27);
-            VSB_SCH23.Maximum = 259;
-            VSB_SCH23.Minimum = 1;
-            VSB_SCH23.Name = "VSB_SCH23";
-            VSB_SCH23.Size = new System.Drawing.Size(20, 150);
-            VSB_SCH23.TabIndex = 118;
-            VSB_SCH23.Value = 1;
-            VSB_SCH23.MouseLeave += new System.EventHandler(this.VSB_SCH23_MouseLeave);
-            VSB_SCH23.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH23_Scroll);
-            VSB_SCH23.MouseHover += new System.EventHandler(this.VSB_SCH23_MouseHover);
-            VSB_SCH23.MouseEnter += new System.EventHandler(this.VSB_SCH23_MouseEnter);
-            // 
-            // VSB_SCH24
-            // 
-            VSB_SCH24.Location = new System.Drawing.Point(1053, 27);
-            VSB_SCH24.Maximum = 259;
-            VSB_SCH24.Minimum = 1;
-            VSB_SCH24.Name = "VSB_SCH24";
-            VSB_SCH24.Size = new System.Drawing.Size(20, 150);
-            VSB_SCH24.TabIndex = 119;
-            VSB_SCH24.Value = 1;
-            VSB_SCH24.MouseLeave += new System.EventHandler(this.VSB_SCH24_MouseLeave);
-            VSB_SCH24.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VSB_SCH24_Scroll);
-            VSB_SCH24.MouseHover += new System.EventHandler(this.VSB_SCH24_MouseHover);
-            VSB_SCH24.MouseEnter += new System.EventHandler(this.VSB_SCH24_MouseEnter);
-            // 
-            // Back_SCH4
-            // 
-            Back_SCH4.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH4.Location = new System.Drawing.Point(152, 34);
-            Back_SCH4.Name = "Back_SCH4";
-            Back_SCH4.Size = new System.Drawing.Size(22, 139);
-            Back_SCH4.TabIndex = 0;
-            // 
-            // Back_SCH5
-            // 
-            Back_SCH5.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH5.Location = new System.Drawing.Point(197, 34);
-            Back_SCH5.Name = "Back_SCH5";
-            Back_SCH5.Size = new System.Drawing.Size(22, 139);
-            Back_SCH5.TabIndex = 0;
-            // 
-            // Back_SCH6
-            // 
-            Back_SCH6.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH6.Location = new System.Drawing.Point(242, 34);
-            Back_SCH6.Name = "Back_SCH6";
-            Back_SCH6.Size = new System.Drawing.Size(22, 139);
-            Back_SCH6.TabIndex = 0;
-            // 
-            // Back_SCH7
-            // 
-            Back_SCH7.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH7.Location = new System.Drawing.Point(287, 34);
-            Back_SCH7.Name = "Back_SCH7";
-            Back_SCH7.Size = new System.Drawing.Size(22, 139);
-            Back_SCH7.TabIndex = 0;
-            // 
-            // Back_SCH8
-            // 
-            Back_SCH8.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH8.Location = new System.Drawing.Point(332, 34);
-            Back_SCH8.Name = "Back_SCH8";
-            Back_SCH8.Size = new System.Drawing.Size(22, 139);
-            Back_SCH8.TabIndex = 0;
-            // 
-            // Back_SCH9
-            // 
-            Back_SCH9.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH9.Location = new System.Drawing.Point(377, 34);
-            Back_SCH9.Name = "Back_SCH9";
-            Back_SCH9.Size = new System.Drawing.Size(22, 139);
-            Back_SCH9.TabIndex = 0;
-            // 
-            // Back_SCH10
-            // 
-            Back_SCH10.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH10.Location = new System.Drawing.Point(422, 34);
-            Back_SCH10.Name = "Back_SCH10";
-            Back_SCH10.Size = new System.Drawing.Size(22, 139);
-            Back_SCH10.TabIndex = 0;
-            // 
-            // Back_SCH11
-            // 
-            Back_SCH11.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH11.Location = new System.Drawing.Point(467, 34);
-            Back_SCH11.Name = "Back_SCH11";
-            Back_SCH11.Size = new System.Drawing.Size(22, 139);
-            Back_SCH11.TabIndex = 65;
-            // 
-            // Back_SCH12
-            // 
-            Back_SCH12.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH12.Location = new System.Drawing.Point(512, 34);
-            Back_SCH12.Name = "Back_SCH12";
-            Back_SCH12.Size = new System.Drawing.Size(22, 139);
-            Back_SCH12.TabIndex = 67;
-            // 
-            // Back_SCH13
-            // 
-            Back_SCH13.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH13.Location = new System.Drawing.Point(557, 34);
-            Back_SCH13.Name = "Back_SCH13";
-            Back_SCH13.Size = new System.Drawing.Size(22, 139);
-            Back_SCH13.TabIndex = 69;
-            // 
-            // Back_SCH14
-            // 
-            Back_SCH14.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH14.Location = new System.Drawing.Point(602, 34);
-            Back_SCH14.Name = "Back_SCH14";
-            Back_SCH14.Size = new System.Drawing.Size(22, 139);
-            Back_SCH14.TabIndex = 68;
-            // 
-            // Back_SCH15
-            // 
-            Back_SCH15.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH15.Location = new System.Drawing.Point(647, 34);
-            Back_SCH15.Name = "Back_SCH15";
-            Back_SCH15.Size = new System.Drawing.Size(22, 139);
-            Back_SCH15.TabIndex = 61;
-            // 
-            // Back_SCH16
-            // 
-            Back_SCH16.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH16.Location = new System.Drawing.Point(692, 34);
-            Back_SCH16.Name = "Back_SCH16";
-            Back_SCH16.Size = new System.Drawing.Size(22, 139);
-            Back_SCH16.TabIndex = 60;
-            // 
-            // Back_SCH17
-            // 
-            Back_SCH17.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH17.Location = new System.Drawing.Point(737, 34);
-            Back_SCH17.Name = "Back_SCH17";
-            Back_SCH17.Size = new System.Drawing.Size(22, 139);
-            Back_SCH17.TabIndex = 62;
-            // 
-            // Back_SCH18
-            // 
-            Back_SCH18.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH18.Location = new System.Drawing.Point(782, 34);
-            Back_SCH18.Name = "Back_SCH18";
-            Back_SCH18.Size = new System.Drawing.Size(22, 139);
-            Back_SCH18.TabIndex = 64;
-            // 
-            // Back_SCH19
-            // 
-            Back_SCH19.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH19.Location = new System.Drawing.Point(827, 34);
-            Back_SCH19.Name = "Back_SCH19";
-            Back_SCH19.Size = new System.Drawing.Size(22, 139);
-            Back_SCH19.TabIndex = 63;
-            // 
-            // Back_SCH20
-            // 
-            Back_SCH20.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH20.Location = new System.Drawing.Point(872, 34);
-            Back_SCH20.Name = "Back_SCH20";
-            Back_SCH20.Size = new System.Drawing.Size(22, 139);
-            Back_SCH20.TabIndex = 59;
-            // 
-            // Back_SCH21
-            // 
-            Back_SCH21.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH21.Location = new System.Drawing.Point(917, 34);
-            Back_SCH21.Name = "Back_SCH21";
-            Back_SCH21.Size = new System.Drawing.Size(22, 139);
-            Back_SCH21.TabIndex = 101;
-            // 
-            // Back_SCH22
-            // 
-            Back_SCH22.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH22.Location = new System.Drawing.Point(962, 34);
-            Back_SCH22.Name = "Back_SCH22";
-            Back_SCH22.Size = new System.Drawing.Size(22, 139);
-            Back_SCH22.TabIndex = 102;
-            // 
-            // Back_SCH23
-            // 
-            Back_SCH23.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH23.Location = new System.Drawing.Point(1007, 34);
-            Back_SCH23.Name = "Back_SCH23";
-            Back_SCH23.Size = new System.Drawing.Size(22, 139);
-            Back_SCH23.TabIndex = 111;
-            // 
-            // Back_SCH24
-            // 
-            Back_SCH24.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Back_SCH24.Location = new System.Drawing.Point(1052, 34);
-            Back_SCH24.Name = "Back_SCH24";
-            Back_SCH24.Size = new System.Drawing.Size(22, 139);
-            Back_SCH24.TabIndex = 109;
-            // 
-            // Text_List
-            // 
-            Text_List.BackColor = System.Drawing.Color.White;
-            Text_List.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            Text_List.Cursor = System.Windows.Forms.Cursors.Default;
-            Text_List.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            Text_List.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            Text_List.Location = new System.Drawing.Point(64, 594);
-            Text_List.Name = "Text_List";
-            Text_List.ReadOnly = true;
-            Text_List.Size = new System.Drawing.Size(1020, 120);
-            Text_List.TabIndex = 103;
-            Text_List.Text = "";
-            Text_List.Visible = false;
-            Text_List.WordWrap = false;
-            Text_List.Click += new System.EventHandler(this.Text_List_Click);
-            // 
-            // Button_Clear
-            // 
-            Button_Clear.BackColor = System.Drawing.Color.White;
-            Button_Clear.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Clear.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Clear.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            Button_Clear.Location = new System.Drawing.Point(734, 548);
-            Button_Clear.Name = "Button_Clear";
-            Button_Clear.Size = new System.Drawing.Size(52, 30);
-            Button_Clear.TabIndex = 111;
-            Button_Clear.Text = "清空";
-            Button_Clear.UseVisualStyleBackColor = false;
-            Button_Clear.Visible = false;
-            Button_Clear.Click += new System.EventHandler(this.Button_Clear_Click);
-            // 
-            // Button_Delete
-            // 
-            Button_Delete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Delete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Delete.ForeColor = System.Drawing.Color.White;
-            Button_Delete.Location = new System.Drawing.Point(1017, 549);
-            Button_Delete.Name = "Button_Delete";
-            Button_Delete.Size = new System.Drawing.Size(63, 28);
-            Button_Delete.TabIndex = 110;
-            Button_Delete.Text = "删除";
-            Button_Delete.UseVisualStyleBackColor = true;
-            Button_Delete.Visible = false;
-            Button_Delete.MouseLeave += new System.EventHandler(this.Button_Delete_MouseLeave);
-            Button_Delete.Click += new System.EventHandler(this.Button_Delete_Click);
-            Button_Delete.MouseHover += new System.EventHandler(this.Button_Delete_MouseHover);
-            // 
-            // Button_Update
-            // 
-            Button_Update.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Update.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Update.ForeColor = System.Drawing.Color.White;
-            Button_Update.Location = new System.Drawing.Point(873, 549);
-            Button_Update.Name = "Button_Update";
-            Button_Update.Size = new System.Drawing.Size(63, 28);
-            Button_Update.TabIndex = 109;
-            Button_Update.Text = "更新";
-            Button_Update.UseVisualStyleBackColor = true;
-            Button_Update.Visible = false;
-            Button_Update.MouseLeave += new System.EventHandler(this.Button_Update_MouseLeave);
-            Button_Update.Click += new System.EventHandler(this.Button_Update_Click);
-            Button_Update.MouseHover += new System.EventHandler(this.Button_Update_MouseHover);
-            // 
-            // Button_Load
-            // 
-            Button_Load.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Load.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Load.ForeColor = System.Drawing.Color.White;
-            Button_Load.Location = new System.Drawing.Point(800, 549);
-            Button_Load.Name = "Button_Load";
-            Button_Load.Size = new System.Drawing.Size(63, 28);
-            Button_Load.TabIndex = 108;
-            Button_Load.Text = "载入";
-            Button_Load.UseVisualStyleBackColor = true;
-            Button_Load.Visible = false;
-            Button_Load.MouseLeave += new System.EventHandler(this.Button_Load_MouseLeave);
-            Button_Load.Click += new System.EventHandler(this.Button_Load_Click);
-            Button_Load.MouseHover += new System.EventHandler(this.Button_Load_MouseHover);
-            // 
-            // Button_Play
-            // 
-            Button_Play.Enabled = false;
-            Button_Play.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Play.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Play.ForeColor = System.Drawing.Color.White;
-            Button_Play.Location = new System.Drawing.Point(1090, 549);
-            Button_Play.Name = "Button_Play";
-            Button_Play.Size = new System.Drawing.Size(63, 28);
-            Button_Play.TabIndex = 107;
-            Button_Play.Text = "播放";
-            Button_Play.UseVisualStyleBackColor = true;
-            Button_Play.Visible = false;
-            Button_Play.Click += new System.EventHandler(this.Button_Play_Click);
-            // 
-            // Button_Save
-            // 
-            Button_Save.BackColor = System.Drawing.Color.White;
-            Button_Save.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Save.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Save.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            Button_Save.Location = new System.Drawing.Point(674, 548);
-            Button_Save.Name = "Button_Save";
-            Button_Save.Size = new System.Drawing.Size(52, 30);
-            Button_Save.TabIndex = 106;
-            Button_Save.Text = "保存";
-            Button_Save.UseVisualStyleBackColor = false;
-            Button_Save.Visible = false;
-            Button_Save.Click += new System.EventHandler(this.Button_Save_Click);
-            // 
-            // Button_Add
-            // 
-            Button_Add.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Add.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Add.ForeColor = System.Drawing.Color.White;
-            Button_Add.Location = new System.Drawing.Point(945, 549);
-            Button_Add.Name = "Button_Add";
-            Button_Add.Size = new System.Drawing.Size(63, 28);
-            Button_Add.TabIndex = 105;
-            Button_Add.Text = "添加";
-            Button_Add.UseVisualStyleBackColor = true;
-            Button_Add.Visible = false;
-            Button_Add.MouseLeave += new System.EventHandler(this.Button_Add_MouseLeave);
-            Button_Add.Click += new System.EventHandler(this.Button_Add_Click);
-            Button_Add.MouseHover += new System.EventHandler(this.Button_Add_MouseHover);
-            // 
-            // Button_Open
-            // 
-            Button_Open.BackColor = System.Drawing.Color.White;
-            Button_Open.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Open.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Open.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            Button_Open.Location = new System.Drawing.Point(616, 548);
-            Button_Open.Name = "Button_Open";
-            Button_Open.Size = new System.Drawing.Size(52, 30);
-            Button_Open.TabIndex = 104;
-            Button_Open.Text = "打开";
-            Button_Open.UseVisualStyleBackColor = false;
-            Button_Open.Visible = false;
-            Button_Open.Click += new System.EventHandler(this.Button_Open_Click);
-            // 
-            // Back_ListHide
-            // 
-            Back_ListHide.BackColor = System.Drawing.Color.White;
-            Back_ListHide.Location = new System.Drawing.Point(0, 594);
-            Back_ListHide.Name = "Back_ListHide";
-            Back_ListHide.Size = new System.Drawing.Size(50, 126);
-            Back_ListHide.TabIndex = 114;
-            Back_ListHide.Visible = false;
-            // 
-            // Back_Index
-            // 
-            Back_Index.BackColor = System.Drawing.Color.White;
-            Back_Index.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-            Back_Index.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            Back_Index.Location = new System.Drawing.Point(1092, 606);
-            Back_Index.Name = "Back_Index";
-            Back_Index.Size = new System.Drawing.Size(60, 40);
-            Back_Index.TabIndex = 115;
-            Back_Index.Text = "索引";
-            Back_Index.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            Back_Index.Visible = false;
-            // 
-            // Back_TextDelay
-            // 
-            Back_TextDelay.Location = new System.Drawing.Point(1094, 679);
-            Back_TextDelay.Name = "Back_TextDelay";
-            Back_TextDelay.Size = new System.Drawing.Size(56, 4);
-            Back_TextDelay.TabIndex = 120;
-            Back_TextDelay.Visible = false;
-            // 
-            // Text_Delay
-            // 
-            Text_Delay.BackColor = System.Drawing.Color.DarkOliveGreen;
-            Text_Delay.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            Text_Delay.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-            Text_Delay.ForeColor = System.Drawing.Color.White;
-            Text_Delay.Location = new System.Drawing.Point(1094, 682);
-            Text_Delay.MaxLength = 6;
-            Text_Delay.Name = "Text_Delay";
-            Text_Delay.Size = new System.Drawing.Size(56, 14);
-            Text_Delay.TabIndex = 119;
-            Text_Delay.Text = "1000";
-            Text_Delay.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            Text_Delay.TextChanged += new System.EventHandler(this.Text_Delay_TextChanged);
-            // 
-            // Back_Delay
-            // 
-            Back_Delay.BackColor = System.Drawing.Color.White;
-            Back_Delay.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-            Back_Delay.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            Back_Delay.Location = new System.Drawing.Point(1092, 662);
-            Back_Delay.Name = "Back_Delay";
-            Back_Delay.Size = new System.Drawing.Size(60, 40);
-            Back_Delay.TabIndex = 118;
-            Back_Delay.Text = "延时-ms";
-            Back_Delay.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            Back_Delay.Visible = false;
-            // 
-            // File_List
-            // 
-            File_List.BackColor = System.Drawing.Color.DarkOliveGreen;
-            File_List.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            File_List.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            File_List.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            File_List.ForeColor = System.Drawing.Color.White;
-            File_List.FormattingEnabled = true;
-            File_List.IntegralHeight = false;
-            File_List.ItemHeight = 15;
-            File_List.Location = new System.Drawing.Point(440, 596);
-            File_List.MaxDropDownItems = 6;
-            File_List.Name = "File_List";
-            File_List.Size = new System.Drawing.Size(267, 23);
-            File_List.Sorted = true;
-            File_List.TabIndex = 121;
-            File_List.Visible = false;
-            File_List.SelectedIndexChanged += new System.EventHandler(this.File_List_SelectedIndexChanged);
-            File_List.Click += new System.EventHandler(this.File_List_Click);
-            // 
-            // Timer_ListShowHide
-            // 
-            Timer_ListShowHide.Enabled = true;
-            Timer_ListShowHide.Interval = 500;
-            Timer_ListShowHide.Tick += new System.EventHandler(this.Timer_ListShowHide_Tick);
-            // 
-            // Text_Index
-            // 
-            Text_Index.Enabled = false;
-            Text_Index.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-            Text_Index.Location = new System.Drawing.Point(1094, 623);
-            Text_Index.Name = "Text_Index";
-            Text_Index.Size = new System.Drawing.Size(56, 21);
-            Text_Index.TabIndex = 116;
-            Text_Index.Text = "0";
-            Text_Index.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            Text_Index.Visible = false;
-            // 
-            // Text_HardWare
-            // 
-            Text_HardWare.Enabled = false;
-            Text_HardWare.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-            Text_HardWare.Location = new System.Drawing.Point(342, 466);
-            Text_HardWare.Name = "Text_HardWare";
-            Text_HardWare.Size = new System.Drawing.Size(73, 21);
-            Text_HardWare.TabIndex = 83;
-            Text_HardWare.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // Text_SoftWare
-            // 
-            Text_SoftWare.Enabled = false;
-            Text_SoftWare.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-            Text_SoftWare.Location = new System.Drawing.Point(434, 466);
-            Text_SoftWare.Name = "Text_SoftWare";
-            Text_SoftWare.Size = new System.Drawing.Size(73, 21);
-            Text_SoftWare.TabIndex = 84;
-            Text_SoftWare.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // Button_FileListClose
-            // 
-            Button_FileListClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_FileListClose.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_FileListClose.ForeColor = System.Drawing.Color.White;
-            Button_FileListClose.Image = global::ZenvoVel.Properties.Resources.Button_FileListClose;
-            Button_FileListClose.Location = new System.Drawing.Point(707, 596);
-            Button_FileListClose.Name = "Button_FileListClose";
-            Button_FileListClose.Size = new System.Drawing.Size(23, 23);
-            Button_FileListClose.TabIndex = 122;
-            Button_FileListClose.UseVisualStyleBackColor = true;
-            Button_FileListClose.Visible = false;
-            Button_FileListClose.Click += new System.EventHandler(this.Button_FileListClose_Click);
-            // 
-            // Button_ListHide
-            // 
-            Button_ListHide.BackColor = System.Drawing.Color.White;
-            Button_ListHide.Enabled = false;
-            Button_ListHide.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_ListHide.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_ListHide.ForeColor = System.Drawing.Color.White;
-            Button_ListHide.Image = global::ZenvoVel.Properties.Resources.Button_ListHide;
-            Button_ListHide.Location = new System.Drawing.Point(12, 694);
-            Button_ListHide.Name = "Button_ListHide";
-            Button_ListHide.Size = new System.Drawing.Size(26, 26);
-            Button_ListHide.TabIndex = 113;
-            Button_ListHide.UseVisualStyleBackColor = false;
-            Button_ListHide.Visible = false;
-            Button_ListHide.MouseLeave += new System.EventHandler(this.Button_ListHide_MouseLeave);
-            Button_ListHide.Click += new System.EventHandler(this.Button_ListHide_Click);
-            Button_ListHide.MouseHover += new System.EventHandler(this.Button_ListHide_MouseHover);
-            // 
-            // Button_ListShow
-            // 
-            Button_ListShow.BackColor = System.Drawing.Color.White;
-            Button_ListShow.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_ListShow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_ListShow.ForeColor = System.Drawing.Color.White;
-            Button_ListShow.Image = global::ZenvoVel.Properties.Resources.Button_ListShow;
-            Button_ListShow.Location = new System.Drawing.Point(12, 568);
-            Button_ListShow.Name = "Button_ListShow";
-            Button_ListShow.Size = new System.Drawing.Size(26, 26);
-            Button_ListShow.TabIndex = 112;
-            Button_ListShow.UseVisualStyleBackColor = false;
-            Button_ListShow.MouseLeave += new System.EventHandler(this.Button_ListShow_MouseLeave);
-            Button_ListShow.Click += new System.EventHandler(this.Button_ListShow_Click);
-            Button_ListShow.MouseHover += new System.EventHandler(this.Button_ListShow_MouseHover);
-            // 
-            // Button_Return
-            // 
-            Button_Return.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Return.Font = new System.Drawing.Font("Forte", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Return.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            Button_Return.Image = global::ZenvoVel.Properties.Resources.return_button;
-            Button_Return.Location = new System.Drawing.Point(1072, 5);
-            Button_Return.Margin = new System.Windows.Forms.Padding(1);
-            Button_Return.Name = "Button_Return";
-            Button_Return.Size = new System.Drawing.Size(26, 26);
-            Button_Return.TabIndex = 98;
-            Button_Return.UseVisualStyleBackColor = true;
-            Button_Return.Click += new System.EventHandler(this.Button_Return_Click);
-            // 
-            // Button_Close
-            // 
-            Button_Close.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Close.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            Button_Close.Image = global::ZenvoVel.Properties.Resources.close_button;
-            Button_Close.Location = new System.Drawing.Point(1128, 5);
-            Button_Close.Margin = new System.Windows.Forms.Padding(1);
-            Button_Close.Name = "Button_Close";
-            Button_Close.Size = new System.Drawing.Size(26, 26);
-            Button_Close.TabIndex = 100;
-            Button_Close.UseVisualStyleBackColor = true;
-            Button_Close.Click += new System.EventHandler(this.Button_Close_Click);
-            // 
-            // Button_Minimize
-            // 
-            Button_Minimize.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            Button_Minimize.Font = new System.Drawing.Font("Forte", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            Button_Minimize.ForeColor = System.Drawing.Color.DarkOliveGreen;
-            Button_Minimize.Image = global::ZenvoVel.Properties.Resources.minimize_button;
-            Button_Minimize.Location = new System.Drawing.Point(1100, 5);
-            Button_Minimize.Margin = new System.Windows.Forms.Padding(1);
-            Button_Minimize.Name = "Button_Minimize";
-            Button_Minimize.Size = new System.Drawing.Size(26, 26);
-            Button_Minimize.TabIndex = 99;
-            Button_Minimize.UseVisualStyleBackColor = true;
-            Button_Minimize.Click += new System.EventHandler(this.Button_Minimize_Click);
-            // 
-            // Banner
-            // 
-            Banner.Image = global::ZenvoVel.Properties.Resources.ManShowRC1_banner;
-            Banner.Location = new System.Drawing.Point(0, 0);
-            Banner.Name = "Banner";
-            Banner.Size = new System.Drawing.Size(50, 594);
-            Banner.TabIndex = 58;
-            Banner.MouseLeave += new System.EventHandler(this.Banner_MouseLeave);
-            Banner.MouseHover += new System.EventHandler(this.Banner_MouseHover);
-            // 
-            // ManShow_RC1_CN
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.DarkOliveGreen;
-            this.ClientSize = new System.Drawing.Size(1170, 720);
-            this.Controls.Add(this.Text_SoftWare);
-            this.Controls.Add(this.Text_HardWare);
-            this.Controls.Add(this.Text_Index);
-            this.Controls.Add(this.Button_FileListClose);
-            this.Controls.Add(this.File_List);
-            this.Controls.Add(this.Back_TextDelay);
-            this.Controls.Add(this.Text_Delay);
-            this.Controls.Add(this.Back_Delay);
-            this.Controls.Add(this.Back_Index);
-            this.Controls.Add(this.Button_ListHide);
-            this.Controls.Add(this.Button_ListShow);
-            this.Controls.Add(this.Back_ListHide);
-            this.Controls.Add(this.Button_Clear);
-            this.Controls.Add(this.Button_Delete);
-            this.Controls.Add(this.Button_Update);
-            this.Controls.Add(this.Button_Load);
-            this.Controls.Add(this.Button_Play);
-            this.Controls.Add(this.Button_Save);
-            this.Controls.Add(this.Button_Add);
-            this.Controls.Add(this.Button_Open);
-            this.Controls.Add(this.Text_List);
-            this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.Button_SetID);
-            this.Controls.Add(this.Button_Return);
-            this.Controls.Add(this.Button_Send);
-            this.Controls.Add(this.label33);
-            this.Controls.Add(this.label32);
-            this.Controls.Add(this.Button_Connect);
-            this.Controls.Add(this.Button_EEPSAV);
-            this.Controls.Add(this.Button_Factory);
-            this.Controls.Add(this.Button_ServoCDN);
-            this.Controls.Add(this.Text_SoftStart);
-            this.Controls.Add(this.Back_SoftStart_No);
-            this.Controls.Add(this.Back_SoftStart_Yes);
-            this.Controls.Add(this.HSB_SoftStart);
-            this.Controls.Add(this.Back_SoftStart);
-            this.Controls.Add(this.Text_BaudMode);
-            this.Controls.Add(this.Back_BaudMode_No);
-            this.Controls.Add(this.Back_BaudMode_Yes);
-            this.Controls.Add(this.HSB_BaudMode);
-            this.Controls.Add(this.Back_BaudMode);
-            this.Controls.Add(this.Text_TransmitMode);
-            this.Controls.Add(this.Back_TransmitMode_No);
-            this.Controls.Add(this.Back_TransmitMode_Yes);
-            this.Controls.Add(this.HSB_TransmitMode);
-            this.Controls.Add(this.Back_TransmitMode);
-            this.Controls.Add(this.Text_WriteMode);
-            this.Controls.Add(this.Back_WriteMode_No);
-            this.Controls.Add(this.Back_WriteMode_Yes);
-            this.Controls.Add(this.groupBox3);
-            this.Controls.Add(this.HSB_WriteMode);
-            this.Controls.Add(this.Button_Action);
-            this.Controls.Add(this.Back_WriteMode);
-            this.Controls.Add(this.Text_PWM_Max);
-            this.Controls.Add(this.Text_PWM_Min);
-            this.Controls.Add(this.label30);
-            this.Controls.Add(this.label29);
-            this.Controls.Add(this.label28);
-            this.Controls.Add(this.label23);
-            this.Controls.Add(this.label27);
-            this.Controls.Add(this.Text_PWM_Cycle);
-            this.Controls.Add(this.label26);
-            this.Controls.Add(this.Back_PWM_Max);
-            this.Controls.Add(this.Back_PWM_Min);
-            this.Controls.Add(this.Back_PWM_Cycle);
-            this.Controls.Add(this.Text_ID);
-            this.Controls.Add(this.label22);
-            this.Controls.Add(this.label21);
-            this.Controls.Add(this.Text_BaudRate);
-            this.Controls.Add(this.Back_BaudRate);
-            this.Controls.Add(this.SerialPort);
-            this.Controls.Add(this.Back_SerialPort);
-            this.Controls.Add(this.Button_Close);
-            this.Controls.Add(this.Button_Minimize);
-            this.Controls.Add(this.Banner);
-            this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.Back_ID);
-            this.ForeColor = System.Drawing.Color.White;
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "ManShow_RC1_CN";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "SoftServo_B24CH";
-            this.Load += new System.EventHandler(this.ManShow_RC1_Load);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(ManShow_RC1_MouseUp);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(ManShow_RC1_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(ManShow_RC1_MouseMove);
-            groupBox3.ResumeLayout(false);
-            groupBox1.ResumeLayout(false);
-            groupBox1.PerformLayout();
-            groupBox2.ResumeLayout(false);
-            groupBox2.PerformLayout();
-            this.ResumeLayout(false);
-            this.PerformLayout();
+        /// <summary>
+        /// Mode scroll bars can only reach 20 by the user: Maximum 29 − LargeChange 10 + 1.
+        /// </summary>
+        private void InitializeComponent() {
+this.components = new System.ComponentModel.Container();
+this.Button_SetID = new System.Windows.Forms.Button();
+this.Button_Send = new System.Windows.Forms.Button();
+this.label33 = new System.Windows.Forms.Label();
+this.label32 = new System.Windows.Forms.Label();
+this.Button_Connect = new System.Windows.Forms.Button();
+this.Button_EEPSAV = new System.Windows.Forms.Button();
+this.Button_Factory = new System.Windows.Forms.Button();
+this.Button_ServoCDN = new System.Windows.Forms.Button();
+this.Text_SoftStart = new System.Windows.Forms.TextBox();
+this.Back_SoftStart_No = new System.Windows.Forms.Label();
+this.Back_SoftStart_Yes = new System.Windows.Forms.Label();
+this.HSB_SoftStart = new System.Windows.Forms.HScrollBar();
+this.Back_SoftStart = new System.Windows.Forms.Label();
+this.Text_BaudMode = new System.Windows.Forms.TextBox();
+this.Back_BaudMode_No = new System.Windows.Forms.Label();
+this.Back_BaudMode_Yes = new System.Windows.Forms.Label();
+this.HSB_BaudMode = new System.Windows.Forms.HScrollBar();
+this.Back_BaudMode = new System.Windows.Forms.Label();
+this.Text_TransmitMode = new System.Windows.Forms.TextBox();
+this.Back_TransmitMode_No = new System.Windows.Forms.Label();
+this.Back_TransmitMode_Yes = new System.Windows.Forms.Label();
+this.HSB_TransmitMode = new System.Windows.Forms.HScrollBar();
+this.Back_TransmitMode = new System.Windows.Forms.Label();
+this.Text_WriteMode = new System.Windows.Forms.TextBox();
+this.Back_WriteMode_No = new System.Windows.Forms.Label();
+this.Back_WriteMode_Yes = new System.Windows.Forms.Label();
+this.groupBox3 = new System.Windows.Forms.GroupBox();
+this.Messages = new System.Windows.Forms.Label();
+this.HSB_WriteMode = new System.Windows.Forms.HScrollBar();
+this.Button_Action = new System.Windows.Forms.Button();
+this.Back_WriteMode = new System.Windows.Forms.Label();
+this.Text_PWM_Max = new System.Windows.Forms.TextBox();
+this.Text_PWM_Min = new System.Windows.Forms.TextBox();
+this.label30 = new System.Windows.Forms.Label();
+this.label29 = new System.Windows.Forms.Label();
+this.label28 = new System.Windows.Forms.Label();
+this.label23 = new System.Windows.Forms.Label();
+this.label27 = new System.Windows.Forms.Label();
+this.Text_PWM_Cycle = new System.Windows.Forms.TextBox();
+this.label26 = new System.Windows.Forms.Label();
+this.Back_PWM_Max = new System.Windows.Forms.Label();
+this.Back_PWM_Min = new System.Windows.Forms.Label();
+this.Back_PWM_Cycle = new System.Windows.Forms.Label();
+this.Text_ID = new System.Windows.Forms.TextBox();
+this.label22 = new System.Windows.Forms.Label();
+this.label21 = new System.Windows.Forms.Label();
+this.Text_BaudRate = new System.Windows.Forms.TextBox();
+this.Back_BaudRate = new System.Windows.Forms.Label();
+this.SerialPort = new System.Windows.Forms.ComboBox();
+this.Back_SerialPort = new System.Windows.Forms.Label();
+this.groupBox1 = new System.Windows.Forms.GroupBox();
+this.Text_PCH22 = new System.Windows.Forms.TextBox();
+this.label63 = new System.Windows.Forms.Label();
+this.Index_PCH22 = new System.Windows.Forms.Label();
+this.VSB_PCH22 = new System.Windows.Forms.VScrollBar();
+this.Text_PCH21 = new System.Windows.Forms.TextBox();
+this.label65 = new System.Windows.Forms.Label();
+this.Index_PCH21 = new System.Windows.Forms.Label();
+this.VSB_PCH21 = new System.Windows.Forms.VScrollBar();
+this.Text_PCH24 = new System.Windows.Forms.TextBox();
+this.Text_PCH23 = new System.Windows.Forms.TextBox();
+this.label67 = new System.Windows.Forms.Label();
+this.Index_PCH24 = new System.Windows.Forms.Label();
+this.label69 = new System.Windows.Forms.Label();
+this.Index_PCH23 = new System.Windows.Forms.Label();
+this.Back_PCH21 = new System.Windows.Forms.Label();
+this.Back_PCH22 = new System.Windows.Forms.Label();
+this.VSB_PCH23 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH23 = new System.Windows.Forms.Label();
+this.VSB_PCH24 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH24 = new System.Windows.Forms.Label();
+this.Text_PCH12 = new System.Windows.Forms.TextBox();
+this.label31 = new System.Windows.Forms.Label();
+this.Index_PCH12 = new System.Windows.Forms.Label();
+this.VSB_PCH12 = new System.Windows.Forms.VScrollBar();
+this.Text_PCH11 = new System.Windows.Forms.TextBox();
+this.label35 = new System.Windows.Forms.Label();
+this.Index_PCH11 = new System.Windows.Forms.Label();
+this.VSB_PCH11 = new System.Windows.Forms.VScrollBar();
+this.Text_PCH20 = new System.Windows.Forms.TextBox();
+this.Text_PCH19 = new System.Windows.Forms.TextBox();
+this.Text_PCH18 = new System.Windows.Forms.TextBox();
+this.Text_PCH17 = new System.Windows.Forms.TextBox();
+this.Text_PCH16 = new System.Windows.Forms.TextBox();
+this.Text_PCH15 = new System.Windows.Forms.TextBox();
+this.Text_PCH14 = new System.Windows.Forms.TextBox();
+this.Text_PCH13 = new System.Windows.Forms.TextBox();
+this.label37 = new System.Windows.Forms.Label();
+this.Index_PCH20 = new System.Windows.Forms.Label();
+this.label39 = new System.Windows.Forms.Label();
+this.Index_PCH19 = new System.Windows.Forms.Label();
+this.label41 = new System.Windows.Forms.Label();
+this.Index_PCH18 = new System.Windows.Forms.Label();
+this.label43 = new System.Windows.Forms.Label();
+this.Index_PCH17 = new System.Windows.Forms.Label();
+this.label45 = new System.Windows.Forms.Label();
+this.Index_PCH16 = new System.Windows.Forms.Label();
+this.label47 = new System.Windows.Forms.Label();
+this.Index_PCH15 = new System.Windows.Forms.Label();
+this.label49 = new System.Windows.Forms.Label();
+this.Index_PCH14 = new System.Windows.Forms.Label();
+this.label51 = new System.Windows.Forms.Label();
+this.Index_PCH13 = new System.Windows.Forms.Label();
+this.Back_PCH11 = new System.Windows.Forms.Label();
+this.Back_PCH12 = new System.Windows.Forms.Label();
+this.VSB_PCH13 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH13 = new System.Windows.Forms.Label();
+this.VSB_PCH14 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH14 = new System.Windows.Forms.Label();
+this.VSB_PCH15 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH15 = new System.Windows.Forms.Label();
+this.VSB_PCH16 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH16 = new System.Windows.Forms.Label();
+this.VSB_PCH17 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH17 = new System.Windows.Forms.Label();
+this.VSB_PCH18 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH18 = new System.Windows.Forms.Label();
+this.VSB_PCH19 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH19 = new System.Windows.Forms.Label();
+this.VSB_PCH20 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH20 = new System.Windows.Forms.Label();
+this.Text_PCH2 = new System.Windows.Forms.TextBox();
+this.label2 = new System.Windows.Forms.Label();
+this.Index_PCH2 = new System.Windows.Forms.Label();
+this.VSB_PCH2 = new System.Windows.Forms.VScrollBar();
+this.Text_PCH1 = new System.Windows.Forms.TextBox();
+this.label1 = new System.Windows.Forms.Label();
+this.Index_PCH1 = new System.Windows.Forms.Label();
+this.VSB_PCH1 = new System.Windows.Forms.VScrollBar();
+this.Text_PCH10 = new System.Windows.Forms.TextBox();
+this.Text_PCH9 = new System.Windows.Forms.TextBox();
+this.Text_PCH8 = new System.Windows.Forms.TextBox();
+this.Text_PCH7 = new System.Windows.Forms.TextBox();
+this.Text_PCH6 = new System.Windows.Forms.TextBox();
+this.Text_PCH5 = new System.Windows.Forms.TextBox();
+this.Text_PCH4 = new System.Windows.Forms.TextBox();
+this.Text_PCH3 = new System.Windows.Forms.TextBox();
+this.label10 = new System.Windows.Forms.Label();
+this.Index_PCH10 = new System.Windows.Forms.Label();
+this.label9 = new System.Windows.Forms.Label();
+this.Index_PCH9 = new System.Windows.Forms.Label();
+this.label8 = new System.Windows.Forms.Label();
+this.Index_PCH8 = new System.Windows.Forms.Label();
+this.label7 = new System.Windows.Forms.Label();
+this.Index_PCH7 = new System.Windows.Forms.Label();
+this.label6 = new System.Windows.Forms.Label();
+this.Index_PCH6 = new System.Windows.Forms.Label();
+this.label5 = new System.Windows.Forms.Label();
+this.Index_PCH5 = new System.Windows.Forms.Label();
+this.label4 = new System.Windows.Forms.Label();
+this.Index_PCH4 = new System.Windows.Forms.Label();
+this.label3 = new System.Windows.Forms.Label();
+this.Index_PCH3 = new System.Windows.Forms.Label();
+this.Back_PCH1 = new System.Windows.Forms.Label();
+this.Back_PCH2 = new System.Windows.Forms.Label();
+this.VSB_PCH3 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH3 = new System.Windows.Forms.Label();
+this.VSB_PCH4 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH4 = new System.Windows.Forms.Label();
+this.VSB_PCH5 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH5 = new System.Windows.Forms.Label();
+this.VSB_PCH6 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH6 = new System.Windows.Forms.Label();
+this.VSB_PCH7 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH7 = new System.Windows.Forms.Label();
+this.VSB_PCH8 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH8 = new System.Windows.Forms.Label();
+this.VSB_PCH9 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH9 = new System.Windows.Forms.Label();
+this.VSB_PCH10 = new System.Windows.Forms.VScrollBar();
+this.Back_PCH10 = new System.Windows.Forms.Label();
+this.Back_ID = new System.Windows.Forms.Label();
+this.groupBox2 = new System.Windows.Forms.GroupBox();
+this.Text_SCH22 = new System.Windows.Forms.TextBox();
+this.label11 = new System.Windows.Forms.Label();
+this.Index_SCH22 = new System.Windows.Forms.Label();
+this.Text_SCH21 = new System.Windows.Forms.TextBox();
+this.label13 = new System.Windows.Forms.Label();
+this.Index_SCH21 = new System.Windows.Forms.Label();
+this.Text_SCH24 = new System.Windows.Forms.TextBox();
+this.Text_SCH23 = new System.Windows.Forms.TextBox();
+this.label15 = new System.Windows.Forms.Label();
+this.Index_SCH24 = new System.Windows.Forms.Label();
+this.label17 = new System.Windows.Forms.Label();
+this.Index_SCH23 = new System.Windows.Forms.Label();
+this.Text_SCH12 = new System.Windows.Forms.TextBox();
+this.label77 = new System.Windows.Forms.Label();
+this.Index_SCH12 = new System.Windows.Forms.Label();
+this.Text_SCH11 = new System.Windows.Forms.TextBox();
+this.label79 = new System.Windows.Forms.Label();
+this.Index_SCH11 = new System.Windows.Forms.Label();
+this.Text_SCH20 = new System.Windows.Forms.TextBox();
+this.Text_SCH19 = new System.Windows.Forms.TextBox();
+this.Text_SCH18 = new System.Windows.Forms.TextBox();
+this.Text_SCH17 = new System.Windows.Forms.TextBox();
+this.Text_SCH16 = new System.Windows.Forms.TextBox();
+this.Text_SCH15 = new System.Windows.Forms.TextBox();
+this.Text_SCH14 = new System.Windows.Forms.TextBox();
+this.Text_SCH13 = new System.Windows.Forms.TextBox();
+this.label81 = new System.Windows.Forms.Label();
+this.Index_SCH20 = new System.Windows.Forms.Label();
+this.label83 = new System.Windows.Forms.Label();
+this.Index_SCH19 = new System.Windows.Forms.Label();
+this.label85 = new System.Windows.Forms.Label();
+this.Index_SCH18 = new System.Windows.Forms.Label();
+this.label87 = new System.Windows.Forms.Label();
+this.Index_SCH17 = new System.Windows.Forms.Label();
+this.label89 = new System.Windows.Forms.Label();
+this.Index_SCH16 = new System.Windows.Forms.Label();
+this.label91 = new System.Windows.Forms.Label();
+this.Index_SCH15 = new System.Windows.Forms.Label();
+this.label93 = new System.Windows.Forms.Label();
+this.Index_SCH14 = new System.Windows.Forms.Label();
+this.label95 = new System.Windows.Forms.Label();
+this.Index_SCH13 = new System.Windows.Forms.Label();
+this.Text_SCH2 = new System.Windows.Forms.TextBox();
+this.label107 = new System.Windows.Forms.Label();
+this.Index_SCH2 = new System.Windows.Forms.Label();
+this.Text_SCH1 = new System.Windows.Forms.TextBox();
+this.label109 = new System.Windows.Forms.Label();
+this.Index_SCH1 = new System.Windows.Forms.Label();
+this.Text_SCH10 = new System.Windows.Forms.TextBox();
+this.Text_SCH9 = new System.Windows.Forms.TextBox();
+this.Text_SCH8 = new System.Windows.Forms.TextBox();
+this.Text_SCH7 = new System.Windows.Forms.TextBox();
+this.Text_SCH6 = new System.Windows.Forms.TextBox();
+this.Text_SCH5 = new System.Windows.Forms.TextBox();
+this.Text_SCH4 = new System.Windows.Forms.TextBox();
+this.Text_SCH3 = new System.Windows.Forms.TextBox();
+this.label111 = new System.Windows.Forms.Label();
+this.Index_SCH10 = new System.Windows.Forms.Label();
+this.label113 = new System.Windows.Forms.Label();
+this.Index_SCH9 = new System.Windows.Forms.Label();
+this.label115 = new System.Windows.Forms.Label();
+this.Index_SCH8 = new System.Windows.Forms.Label();
+this.label117 = new System.Windows.Forms.Label();
+this.Index_SCH7 = new System.Windows.Forms.Label();
+this.label119 = new System.Windows.Forms.Label();
+this.Index_SCH6 = new System.Windows.Forms.Label();
+this.label121 = new System.Windows.Forms.Label();
+this.Index_SCH5 = new System.Windows.Forms.Label();
+this.label123 = new System.Windows.Forms.Label();
+this.Index_SCH4 = new System.Windows.Forms.Label();
+this.label125 = new System.Windows.Forms.Label();
+this.Index_SCH3 = new System.Windows.Forms.Label();
+this.VSB_SCH1 = new System.Windows.Forms.VScrollBar();
+this.Back_SCH1 = new System.Windows.Forms.Label();
+this.VSB_SCH2 = new System.Windows.Forms.VScrollBar();
+this.Back_SCH2 = new System.Windows.Forms.Label();
+this.VSB_SCH3 = new System.Windows.Forms.VScrollBar();
+this.Back_SCH3 = new System.Windows.Forms.Label();
+this.VSB_SCH4 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH5 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH6 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH7 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH8 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH9 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH10 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH11 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH12 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH13 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH14 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH15 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH16 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH17 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH18 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH19 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH20 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH21 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH22 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH23 = new System.Windows.Forms.VScrollBar();
+this.VSB_SCH24 = new System.Windows.Forms.VScrollBar();
+this.Back_SCH4 = new System.Windows.Forms.Label();
+this.Back_SCH5 = new System.Windows.Forms.Label();
+this.Back_SCH6 = new System.Windows.Forms.Label();
+this.Back_SCH7 = new System.Windows.Forms.Label();
+this.Back_SCH8 = new System.Windows.Forms.Label();
+this.Back_SCH9 = new System.Windows.Forms.Label();
+this.Back_SCH10 = new System.Windows.Forms.Label();
+this.Back_SCH11 = new System.Windows.Forms.Label();
+this.Back_SCH12 = new System.Windows.Forms.Label();
+this.Back_SCH13 = new System.Windows.Forms.Label();
+this.Back_SCH14 = new System.Windows.Forms.Label();
+this.Back_SCH15 = new System.Windows.Forms.Label();
+this.Back_SCH16 = new System.Windows.Forms.Label();
+this.Back_SCH17 = new System.Windows.Forms.Label();
+this.Back_SCH18 = new System.Windows.Forms.Label();
+this.Back_SCH19 = new System.Windows.Forms.Label();
+this.Back_SCH20 = new System.Windows.Forms.Label();
+this.Back_SCH21 = new System.Windows.Forms.Label();
+this.Back_SCH22 = new System.Windows.Forms.Label();
+this.Back_SCH23 = new System.Windows.Forms.Label();
+this.Back_SCH24 = new System.Windows.Forms.Label();
+this.Text_List = new System.Windows.Forms.RichTextBox();
+this.Button_Clear = new System.Windows.Forms.Button();
+this.Button_Delete = new System.Windows.Forms.Button();
+this.Button_Update = new System.Windows.Forms.Button();
+this.Button_Load = new System.Windows.Forms.Button();
+this.Button_Play = new System.Windows.Forms.Button();
+this.Button_Save = new System.Windows.Forms.Button();
+this.Button_Add = new System.Windows.Forms.Button();
+this.Button_Open = new System.Windows.Forms.Button();
+this.Back_ListHide = new System.Windows.Forms.Label();
+this.Back_Index = new System.Windows.Forms.Label();
+this.Back_TextDelay = new System.Windows.Forms.Label();
+this.Text_Delay = new System.Windows.Forms.TextBox();
+this.Back_Delay = new System.Windows.Forms.Label();
+this.File_List = new System.Windows.Forms.ComboBox();
+this.Timer_ListShowHide = new System.Windows.Forms.Timer(this.components);
+this.Text_Index = new System.Windows.Forms.Label();
+this.Text_HardWare = new System.Windows.Forms.Label();
+this.Text_SoftWare = new System.Windows.Forms.Label();
+this.Button_FileListClose = new System.Windows.Forms.Button();
+this.Button_ListHide = new System.Windows.Forms.Button();
+this.Button_ListShow = new System.Windows.Forms.Button();
+this.Button_Return = new System.Windows.Forms.Button();
+this.Button_Close = new System.Windows.Forms.Button();
+this.Button_Minimize = new System.Windows.Forms.Button();
+this.Banner = new System.Windows.Forms.Label();
+this.groupBox3.SuspendLayout();
+this.groupBox1.SuspendLayout();
+this.groupBox2.SuspendLayout();
+this.SuspendLayout();
+// 
+// Button_SetID
+// 
+this.Button_SetID.BackColor = System.Drawing.Color.DarkOliveGreen;
+this.Button_SetID.Enabled = false;
+this.Button_SetID.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+this.Button_SetID.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Button_SetID.Location = new System.Drawing.Point(572, 465);
+this.Button_SetID.Name = "Button_SetID";
+this.Button_SetID.Size = new System.Drawing.Size(28, 23);
+this.Button_SetID.TabIndex = 101;
+this.Button_SetID.Text = "S";
+this.Button_SetID.UseVisualStyleBackColor = false;
+this.Button_SetID.MouseLeave += new System.EventHandler(this.Button_SetID_MouseLeave);
+this.Button_SetID.Click += new System.EventHandler(this.Button_SetID_Click);
+this.Button_SetID.MouseHover += new System.EventHandler(this.Button_SetID_MouseHover);
+// 
+// Button_Send
+// 
+this.Button_Send.Enabled = false;
+this.Button_Send.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+this.Button_Send.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.Button_Send.ForeColor = System.Drawing.Color.White;
+this.Button_Send.Location = new System.Drawing.Point(1076, 523);
+this.Button_Send.Name = "Button_Send";
+this.Button_Send.Size = new System.Drawing.Size(77, 30);
+this.Button_Send.TabIndex = 97;
+this.Button_Send.Text = "发送";
+this.Button_Send.UseVisualStyleBackColor = true;
+this.Button_Send.MouseLeave += new System.EventHandler(this.Button_Send_MouseLeave);
+this.Button_Send.Click += new System.EventHandler(this.Button_Send_Click);
+this.Button_Send.MouseHover += new System.EventHandler(this.Button_Send_MouseHover);
+// 
+// label33
+// 
+this.label33.BackColor = System.Drawing.Color.White;
+this.label33.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.label33.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.label33.Location = new System.Drawing.Point(432, 449);
+this.label33.Name = "label33";
+this.label33.Size = new System.Drawing.Size(77, 40);
+this.label33.TabIndex = 72;
+this.label33.Text = "软件版本";
+this.label33.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+// 
+// label32
+// 
+this.label32.BackColor = System.Drawing.Color.White;
+this.label32.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.label32.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.label32.Location = new System.Drawing.Point(340, 449);
+this.label32.Name = "label32";
+this.label32.Size = new System.Drawing.Size(77, 40);
+this.label32.TabIndex = 70;
+this.label32.Text = "硬件版本";
+this.label32.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+// 
+// Button_Connect
+// 
+this.Button_Connect.Enabled = false;
+this.Button_Connect.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+this.Button_Connect.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.Button_Connect.ForeColor = System.Drawing.Color.White;
+this.Button_Connect.Location = new System.Drawing.Point(616, 523);
+this.Button_Connect.Name = "Button_Connect";
+this.Button_Connect.Size = new System.Drawing.Size(77, 30);
+this.Button_Connect.TabIndex = 92;
+this.Button_Connect.Text = "连接";
+this.Button_Connect.UseVisualStyleBackColor = true;
+this.Button_Connect.MouseLeave += new System.EventHandler(this.Button_Connect_MouseLeave);
+this.Button_Connect.Click += new System.EventHandler(this.Button_Connect_Click);
+this.Button_Connect.MouseHover += new System.EventHandler(this.Button_Connect_MouseHover);
+// 
+// Button_EEPSAV
+// 
+this.Button_EEPSAV.Enabled = false;
+this.Button_EEPSAV.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+this.Button_EEPSAV.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.Button_EEPSAV.ForeColor = System.Drawing.Color.White;
+this.Button_EEPSAV.Location = new System.Drawing.Point(800, 523);
+this.Button_EEPSAV.Name = "Button_EEPSAV";
+this.Button_EEPSAV.Size = new System.Drawing.Size(77, 30);
+this.Button_EEPSAV.TabIndex = 94;
+this.Button_EEPSAV.Text = "EEP保存";
+this.Button_EEPSAV.UseVisualStyleBackColor = true;
+this.Button_EEPSAV.MouseLeave += new System.EventHandler(this.Button_EEPSAV_MouseLeave);
+this.Button_EEPSAV.Click += new System.EventHandler(this.Button_EEPSAV_Click);
+this.Button_EEPSAV.MouseHover += new System.EventHandler(this.Button_EEPSAV_MouseHover);
+// 
+// Button_Factory
+// 
+this.Button_Factory.Enabled = false;
+this.Button_Factory.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+this.Button_Factory.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.Button_Factory.ForeColor = System.Drawing.Color.White;
+this.Button_Factory.Location = new System.Drawing.Point(708, 523);
+this.Button_Factory.Name = "Button_Factory";
+this.Button_Factory.Size = new System.Drawing.Size(77, 30);
+this.Button_Factory.TabIndex = 93;
+this.Button_Factory.Text = "出厂";
+this.Button_Factory.UseVisualStyleBackColor = true;
+this.Button_Factory.MouseLeave += new System.EventHandler(this.Button_Factory_MouseLeave);
+this.Button_Factory.Click += new System.EventHandler(this.Button_Factory_Click);
+this.Button_Factory.MouseHover += new System.EventHandler(this.Button_Factory_MouseHover);
+// 
+// Button_ServoCDN
+// 
+this.Button_ServoCDN.Enabled = false;
+this.Button_ServoCDN.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+this.Button_ServoCDN.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.Button_ServoCDN.ForeColor = System.Drawing.Color.White;
+this.Button_ServoCDN.Location = new System.Drawing.Point(984, 523);
+this.Button_ServoCDN.Name = "Button_ServoCDN";
+this.Button_ServoCDN.Size = new System.Drawing.Size(77, 30);
+this.Button_ServoCDN.TabIndex = 96;
+this.Button_ServoCDN.Text = "同步";
+this.Button_ServoCDN.UseVisualStyleBackColor = true;
+this.Button_ServoCDN.MouseLeave += new System.EventHandler(this.Button_ServoCDN_MouseLeave);
+this.Button_ServoCDN.Click += new System.EventHandler(this.Button_ServoCDN_Click);
+this.Button_ServoCDN.MouseHover += new System.EventHandler(this.Button_ServoCDN_MouseHover);
+// 
+// Text_SoftStart
+// 
+this.Text_SoftStart.BackColor = System.Drawing.Color.White;
+this.Text_SoftStart.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Text_SoftStart.Location = new System.Drawing.Point(1059, 468);
+this.Text_SoftStart.MaxLength = 3;
+this.Text_SoftStart.Name = "Text_SoftStart";
+this.Text_SoftStart.Size = new System.Drawing.Size(17, 21);
+this.Text_SoftStart.TabIndex = 74;
+this.Text_SoftStart.Text = "20";
+this.Text_SoftStart.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+this.Text_SoftStart.Visible = false;
+this.Text_SoftStart.TextChanged += new System.EventHandler(this.Text_SoftStart_TextChanged);
+// 
+// Back_SoftStart_No
+// 
+this.Back_SoftStart_No.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_SoftStart_No.Location = new System.Drawing.Point(1134, 467);
+this.Back_SoftStart_No.Name = "Back_SoftStart_No";
+this.Back_SoftStart_No.Size = new System.Drawing.Size(17, 20);
+this.Back_SoftStart_No.TabIndex = 73;
+this.Back_SoftStart_No.Text = "否";
+this.Back_SoftStart_No.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+// 
+// Back_SoftStart_Yes
+// 
+this.Back_SoftStart_Yes.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_SoftStart_Yes.Location = new System.Drawing.Point(1078, 467);
+this.Back_SoftStart_Yes.Name = "Back_SoftStart_Yes";
+this.Back_SoftStart_Yes.Size = new System.Drawing.Size(17, 20);
+this.Back_SoftStart_Yes.TabIndex = 68;
+this.Back_SoftStart_Yes.Text = "是";
+this.Back_SoftStart_Yes.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+// 
+// HSB_SoftStart
+// 
+this.HSB_SoftStart.Enabled = false;
+this.HSB_SoftStart.Location = new System.Drawing.Point(1078, 467);
+this.HSB_SoftStart.Maximum = 29;
+this.HSB_SoftStart.Name = "HSB_SoftStart";
+this.HSB_SoftStart.Size = new System.Drawing.Size(73, 20);
+this.HSB_SoftStart.SmallChange = 10;
+this.HSB_SoftStart.TabIndex = 91;
+this.HSB_SoftStart.Value = 20;
+this.HSB_SoftStart.ValueChanged += new System.EventHandler(this.HSB_SoftStart_ValueChanged);
+// 
+// Back_SoftStart
+// 
+this.Back_SoftStart.BackColor = System.Drawing.Color.White;
+this.Back_SoftStart.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_SoftStart.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Back_SoftStart.Location = new System.Drawing.Point(1076, 449);
+this.Back_SoftStart.Name = "Back_SoftStart";
+this.Back_SoftStart.Size = new System.Drawing.Size(77, 40);
+this.Back_SoftStart.TabIndex = 69;
+this.Back_SoftStart.Text = "软启动";
+this.Back_SoftStart.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+this.Back_SoftStart.MouseLeave += new System.EventHandler(this.Back_SoftStart_MouseLeave);
+this.Back_SoftStart.MouseHover += new System.EventHandler(this.Back_SoftStart_MouseHover);
+// 
+// Text_BaudMode
+// 
+this.Text_BaudMode.BackColor = System.Drawing.Color.White;
+this.Text_BaudMode.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Text_BaudMode.Location = new System.Drawing.Point(231, 468);
+this.Text_BaudMode.MaxLength = 3;
+this.Text_BaudMode.Name = "Text_BaudMode";
+this.Text_BaudMode.Size = new System.Drawing.Size(17, 21);
+this.Text_BaudMode.TabIndex = 80;
+this.Text_BaudMode.Text = "0";
+this.Text_BaudMode.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+this.Text_BaudMode.Visible = false;
+this.Text_BaudMode.TextChanged += new System.EventHandler(this.Text_BaudMode_TextChanged);
+// 
+// Back_BaudMode_No
+// 
+this.Back_BaudMode_No.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_BaudMode_No.Location = new System.Drawing.Point(306, 467);
+this.Back_BaudMode_No.Name = "Back_BaudMode_No";
+this.Back_BaudMode_No.Size = new System.Drawing.Size(17, 20);
+this.Back_BaudMode_No.TabIndex = 79;
+this.Back_BaudMode_No.Text = "否";
+this.Back_BaudMode_No.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+// 
+// Back_BaudMode_Yes
+// 
+this.Back_BaudMode_Yes.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_BaudMode_Yes.Location = new System.Drawing.Point(250, 467);
+this.Back_BaudMode_Yes.Name = "Back_BaudMode_Yes";
+this.Back_BaudMode_Yes.Size = new System.Drawing.Size(17, 20);
+this.Back_BaudMode_Yes.TabIndex = 77;
+this.Back_BaudMode_Yes.Text = "是";
+this.Back_BaudMode_Yes.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+// 
+// HSB_BaudMode
+// 
+this.HSB_BaudMode.Enabled = false;
+this.HSB_BaudMode.Location = new System.Drawing.Point(250, 467);
+this.HSB_BaudMode.Maximum = 29;
+this.HSB_BaudMode.Name = "HSB_BaudMode";
+this.HSB_BaudMode.Size = new System.Drawing.Size(73, 20);
+this.HSB_BaudMode.SmallChange = 10;
+this.HSB_BaudMode.TabIndex = 82;
+this.HSB_BaudMode.ValueChanged += new System.EventHandler(this.HSB_BaudMode_ValueChanged);
+// 
+// Back_BaudMode
+// 
+this.Back_BaudMode.BackColor = System.Drawing.Color.White;
+this.Back_BaudMode.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_BaudMode.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Back_BaudMode.Location = new System.Drawing.Point(248, 449);
+this.Back_BaudMode.Name = "Back_BaudMode";
+this.Back_BaudMode.Size = new System.Drawing.Size(77, 40);
+this.Back_BaudMode.TabIndex = 78;
+this.Back_BaudMode.Text = "波特率自动";
+this.Back_BaudMode.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+this.Back_BaudMode.MouseLeave += new System.EventHandler(this.Back_BaudMode_MouseLeave);
+this.Back_BaudMode.MouseHover += new System.EventHandler(this.Back_BaudMode_MouseHover);
+// 
+// Text_TransmitMode
+// 
+this.Text_TransmitMode.BackColor = System.Drawing.Color.White;
+this.Text_TransmitMode.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Text_TransmitMode.Location = new System.Drawing.Point(875, 468);
+this.Text_TransmitMode.MaxLength = 3;
+this.Text_TransmitMode.Name = "Text_TransmitMode";
+this.Text_TransmitMode.Size = new System.Drawing.Size(17, 21);
+this.Text_TransmitMode.TabIndex = 76;
+this.Text_TransmitMode.Text = "20";
+this.Text_TransmitMode.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+this.Text_TransmitMode.Visible = false;
+this.Text_TransmitMode.TextChanged += new System.EventHandler(this.Text_TransmitMode_TextChanged);
+// 
+// Back_TransmitMode_No
+// 
+this.Back_TransmitMode_No.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_TransmitMode_No.Location = new System.Drawing.Point(950, 467);
+this.Back_TransmitMode_No.Name = "Back_TransmitMode_No";
+this.Back_TransmitMode_No.Size = new System.Drawing.Size(17, 20);
+this.Back_TransmitMode_No.TabIndex = 66;
+this.Back_TransmitMode_No.Text = "否";
+this.Back_TransmitMode_No.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+// 
+// Back_TransmitMode_Yes
+// 
+this.Back_TransmitMode_Yes.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_TransmitMode_Yes.Location = new System.Drawing.Point(894, 467);
+this.Back_TransmitMode_Yes.Name = "Back_TransmitMode_Yes";
+this.Back_TransmitMode_Yes.Size = new System.Drawing.Size(17, 20);
+this.Back_TransmitMode_Yes.TabIndex = 50;
+this.Back_TransmitMode_Yes.Text = "是";
+this.Back_TransmitMode_Yes.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+// 
+// HSB_TransmitMode
+// 
+this.HSB_TransmitMode.Enabled = false;
+this.HSB_TransmitMode.Location = new System.Drawing.Point(894, 467);
+this.HSB_TransmitMode.Maximum = 29;
+this.HSB_TransmitMode.Name = "HSB_TransmitMode";
+this.HSB_TransmitMode.Size = new System.Drawing.Size(73, 20);
+this.HSB_TransmitMode.SmallChange = 10;
+this.HSB_TransmitMode.TabIndex = 86;
+this.HSB_TransmitMode.Value = 20;
+this.HSB_TransmitMode.ValueChanged += new System.EventHandler(this.HSB_TransmitMode_ValueChanged);
+// 
+// Back_TransmitMode
+// 
+this.Back_TransmitMode.BackColor = System.Drawing.Color.White;
+this.Back_TransmitMode.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_TransmitMode.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Back_TransmitMode.Location = new System.Drawing.Point(892, 449);
+this.Back_TransmitMode.Name = "Back_TransmitMode";
+this.Back_TransmitMode.Size = new System.Drawing.Size(77, 40);
+this.Back_TransmitMode.TabIndex = 49;
+this.Back_TransmitMode.Text = "批量传输";
+this.Back_TransmitMode.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+this.Back_TransmitMode.MouseLeave += new System.EventHandler(this.Back_TransmitMode_MouseLeave);
+this.Back_TransmitMode.MouseHover += new System.EventHandler(this.Back_TransmitMode_MouseHover);
+// 
+// Text_WriteMode
+// 
+this.Text_WriteMode.BackColor = System.Drawing.Color.White;
+this.Text_WriteMode.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Text_WriteMode.Location = new System.Drawing.Point(967, 468);
+this.Text_WriteMode.MaxLength = 3;
+this.Text_WriteMode.Name = "Text_WriteMode";
+this.Text_WriteMode.Size = new System.Drawing.Size(17, 21);
+this.Text_WriteMode.TabIndex = 48;
+this.Text_WriteMode.Text = "0";
+this.Text_WriteMode.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+this.Text_WriteMode.Visible = false;
+this.Text_WriteMode.TextChanged += new System.EventHandler(this.Text_WriteMode_TextChanged);
+// 
+// Back_WriteMode_No
+// 
+this.Back_WriteMode_No.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_WriteMode_No.Location = new System.Drawing.Point(1042, 467);
+this.Back_WriteMode_No.Name = "Back_WriteMode_No";
+this.Back_WriteMode_No.Size = new System.Drawing.Size(17, 20);
+this.Back_WriteMode_No.TabIndex = 75;
+this.Back_WriteMode_No.Text = "否";
+this.Back_WriteMode_No.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+// 
+// Back_WriteMode_Yes
+// 
+this.Back_WriteMode_Yes.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_WriteMode_Yes.Location = new System.Drawing.Point(986, 467);
+this.Back_WriteMode_Yes.Name = "Back_WriteMode_Yes";
+this.Back_WriteMode_Yes.Size = new System.Drawing.Size(17, 20);
+this.Back_WriteMode_Yes.TabIndex = 52;
+this.Back_WriteMode_Yes.Text = "是";
+this.Back_WriteMode_Yes.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+// 
+// groupBox3
+// 
+this.groupBox3.Controls.Add(this.Messages);
+this.groupBox3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+this.groupBox3.ForeColor = System.Drawing.Color.White;
+this.groupBox3.Location = new System.Drawing.Point(64, 498);
+this.groupBox3.Name = "groupBox3";
+this.groupBox3.Size = new System.Drawing.Size(537, 80);
+this.groupBox3.TabIndex = 51;
+this.groupBox3.TabStop = false;
+this.groupBox3.Text = "信息";
+// 
+// Messages
+// 
+this.Messages.BackColor = System.Drawing.Color.DarkOliveGreen;
+this.Messages.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.Messages.Location = new System.Drawing.Point(2, 18);
+this.Messages.Name = "Messages";
+this.Messages.Size = new System.Drawing.Size(533, 60);
+this.Messages.TabIndex = 0;
+this.Messages.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+// 
+// HSB_WriteMode
+// 
+this.HSB_WriteMode.Enabled = false;
+this.HSB_WriteMode.Location = new System.Drawing.Point(986, 467);
+this.HSB_WriteMode.Maximum = 29;
+this.HSB_WriteMode.Name = "HSB_WriteMode";
+this.HSB_WriteMode.Size = new System.Drawing.Size(73, 20);
+this.HSB_WriteMode.SmallChange = 10;
+this.HSB_WriteMode.TabIndex = 87;
+this.HSB_WriteMode.ValueChanged += new System.EventHandler(this.HSB_WriteMode_ValueChanged);
+// 
+// Button_Action
+// 
+this.Button_Action.Enabled = false;
+this.Button_Action.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+this.Button_Action.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.Button_Action.ForeColor = System.Drawing.Color.White;
+this.Button_Action.Location = new System.Drawing.Point(892, 523);
+this.Button_Action.Name = "Button_Action";
+this.Button_Action.Size = new System.Drawing.Size(77, 30);
+this.Button_Action.TabIndex = 95;
+this.Button_Action.Text = "执行";
+this.Button_Action.UseVisualStyleBackColor = true;
+this.Button_Action.MouseLeave += new System.EventHandler(this.Button_Action_MouseLeave);
+this.Button_Action.Click += new System.EventHandler(this.Button_Action_Click);
+this.Button_Action.MouseHover += new System.EventHandler(this.Button_Action_MouseHover);
+// 
+// Back_WriteMode
+// 
+this.Back_WriteMode.BackColor = System.Drawing.Color.White;
+this.Back_WriteMode.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_WriteMode.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Back_WriteMode.Location = new System.Drawing.Point(984, 449);
+this.Back_WriteMode.Name = "Back_WriteMode";
+this.Back_WriteMode.Size = new System.Drawing.Size(77, 40);
+this.Back_WriteMode.TabIndex = 44;
+this.Back_WriteMode.Text = "即时写";
+this.Back_WriteMode.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+this.Back_WriteMode.MouseLeave += new System.EventHandler(this.Back_WriteMode_MouseLeave);
+this.Back_WriteMode.MouseHover += new System.EventHandler(this.Back_WriteMode_MouseHover);
+// 
+// Text_PWM_Max
+// 
+this.Text_PWM_Max.BackColor = System.Drawing.Color.DarkOliveGreen;
+this.Text_PWM_Max.BorderStyle = System.Windows.Forms.BorderStyle.None;
+this.Text_PWM_Max.Enabled = false;
+this.Text_PWM_Max.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Text_PWM_Max.ForeColor = System.Drawing.Color.White;
+this.Text_PWM_Max.Location = new System.Drawing.Point(802, 469);
+this.Text_PWM_Max.MaxLength = 6;
+this.Text_PWM_Max.Name = "Text_PWM_Max";
+this.Text_PWM_Max.Size = new System.Drawing.Size(45, 14);
+this.Text_PWM_Max.TabIndex = 90;
+this.Text_PWM_Max.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+// 
+// Text_PWM_Min
+// 
+this.Text_PWM_Min.BackColor = System.Drawing.Color.DarkOliveGreen;
+this.Text_PWM_Min.BorderStyle = System.Windows.Forms.BorderStyle.None;
+this.Text_PWM_Min.Enabled = false;
+this.Text_PWM_Min.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Text_PWM_Min.ForeColor = System.Drawing.Color.White;
+this.Text_PWM_Min.Location = new System.Drawing.Point(710, 469);
+this.Text_PWM_Min.MaxLength = 6;
+this.Text_PWM_Min.Name = "Text_PWM_Min";
+this.Text_PWM_Min.Size = new System.Drawing.Size(45, 14);
+this.Text_PWM_Min.TabIndex = 89;
+this.Text_PWM_Min.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+// 
+// label30
+// 
+this.label30.Location = new System.Drawing.Point(802, 466);
+this.label30.Name = "label30";
+this.label30.Size = new System.Drawing.Size(45, 4);
+this.label30.TabIndex = 43;
+// 
+// label29
+// 
+this.label29.Location = new System.Drawing.Point(710, 466);
+this.label29.Name = "label29";
+this.label29.Size = new System.Drawing.Size(45, 4);
+this.label29.TabIndex = 42;
+// 
+// label28
+// 
+this.label28.BackColor = System.Drawing.Color.White;
+this.label28.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.label28.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.label28.Location = new System.Drawing.Point(850, 466);
+this.label28.Name = "label28";
+this.label28.Size = new System.Drawing.Size(25, 21);
+this.label28.TabIndex = 47;
+this.label28.Text = "us";
+this.label28.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+// 
+// label23
+// 
+this.label23.BackColor = System.Drawing.Color.White;
+this.label23.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.label23.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.label23.Location = new System.Drawing.Point(758, 466);
+this.label23.Name = "label23";
+this.label23.Size = new System.Drawing.Size(25, 21);
+this.label23.TabIndex = 46;
+this.label23.Text = "us";
+this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+// 
+// label27
+// 
+this.label27.BackColor = System.Drawing.Color.White;
+this.label27.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.label27.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.label27.Location = new System.Drawing.Point(666, 466);
+this.label27.Name = "label27";
+this.label27.Size = new System.Drawing.Size(25, 21);
+this.label27.TabIndex = 45;
+this.label27.Text = "ms";
+this.label27.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+// 
+// Text_PWM_Cycle
+// 
+this.Text_PWM_Cycle.BackColor = System.Drawing.Color.DarkOliveGreen;
+this.Text_PWM_Cycle.BorderStyle = System.Windows.Forms.BorderStyle.None;
+this.Text_PWM_Cycle.Enabled = false;
+this.Text_PWM_Cycle.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Text_PWM_Cycle.ForeColor = System.Drawing.Color.White;
+this.Text_PWM_Cycle.Location = new System.Drawing.Point(618, 469);
+this.Text_PWM_Cycle.MaxLength = 3;
+this.Text_PWM_Cycle.Name = "Text_PWM_Cycle";
+this.Text_PWM_Cycle.Size = new System.Drawing.Size(45, 14);
+this.Text_PWM_Cycle.TabIndex = 88;
+this.Text_PWM_Cycle.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+this.Text_PWM_Cycle.TextChanged += new System.EventHandler(this.Text_PWM_Cycle_TextChanged);
+// 
+// label26
+// 
+this.label26.Location = new System.Drawing.Point(618, 466);
+this.label26.Name = "label26";
+this.label26.Size = new System.Drawing.Size(45, 4);
+this.label26.TabIndex = 62;
+// 
+// Back_PWM_Max
+// 
+this.Back_PWM_Max.BackColor = System.Drawing.Color.White;
+this.Back_PWM_Max.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_PWM_Max.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Back_PWM_Max.Location = new System.Drawing.Point(800, 449);
+this.Back_PWM_Max.Name = "Back_PWM_Max";
+this.Back_PWM_Max.Size = new System.Drawing.Size(77, 40);
+this.Back_PWM_Max.TabIndex = 61;
+this.Back_PWM_Max.Text = "PWM最大值";
+this.Back_PWM_Max.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+this.Back_PWM_Max.MouseLeave += new System.EventHandler(this.Back_PWM_Max_MouseLeave);
+this.Back_PWM_Max.MouseHover += new System.EventHandler(this.Back_PWM_Max_MouseHover);
+// 
+// Back_PWM_Min
+// 
+this.Back_PWM_Min.BackColor = System.Drawing.Color.White;
+this.Back_PWM_Min.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_PWM_Min.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Back_PWM_Min.Location = new System.Drawing.Point(708, 449);
+this.Back_PWM_Min.Name = "Back_PWM_Min";
+this.Back_PWM_Min.Size = new System.Drawing.Size(77, 40);
+this.Back_PWM_Min.TabIndex = 60;
+this.Back_PWM_Min.Text = "PWM最小值";
+this.Back_PWM_Min.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+this.Back_PWM_Min.MouseLeave += new System.EventHandler(this.Back_PWM_Min_MouseLeave);
+this.Back_PWM_Min.MouseHover += new System.EventHandler(this.Back_PWM_Min_MouseHover);
+// 
+// Back_PWM_Cycle
+// 
+this.Back_PWM_Cycle.BackColor = System.Drawing.Color.White;
+this.Back_PWM_Cycle.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_PWM_Cycle.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Back_PWM_Cycle.Location = new System.Drawing.Point(616, 449);
+this.Back_PWM_Cycle.Name = "Back_PWM_Cycle";
+this.Back_PWM_Cycle.Size = new System.Drawing.Size(77, 40);
+this.Back_PWM_Cycle.TabIndex = 65;
+this.Back_PWM_Cycle.Text = "PWM周期";
+this.Back_PWM_Cycle.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+this.Back_PWM_Cycle.MouseLeave += new System.EventHandler(this.Back_PWM_Cycle_MouseLeave);
+this.Back_PWM_Cycle.MouseHover += new System.EventHandler(this.Back_PWM_Cycle_MouseHover);
+// 
+// Text_ID
+// 
+this.Text_ID.BackColor = System.Drawing.Color.DarkOliveGreen;
+this.Text_ID.BorderStyle = System.Windows.Forms.BorderStyle.None;
+this.Text_ID.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Text_ID.ForeColor = System.Drawing.Color.White;
+this.Text_ID.Location = new System.Drawing.Point(526, 469);
+this.Text_ID.MaxLength = 3;
+this.Text_ID.Name = "Text_ID";
+this.Text_ID.Size = new System.Drawing.Size(45, 14);
+this.Text_ID.TabIndex = 85;
+this.Text_ID.Text = "1";
+this.Text_ID.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+this.Text_ID.TextChanged += new System.EventHandler(this.Text_ID_TextChanged);
+// 
+// label22
+// 
+this.label22.Location = new System.Drawing.Point(526, 466);
+this.label22.Name = "label22";
+this.label22.Size = new System.Drawing.Size(45, 4);
+this.label22.TabIndex = 64;
+// 
+// label21
+// 
+this.label21.Location = new System.Drawing.Point(158, 466);
+this.label21.Name = "label21";
+this.label21.Size = new System.Drawing.Size(73, 4);
+this.label21.TabIndex = 63;
+// 
+// Text_BaudRate
+// 
+this.Text_BaudRate.BackColor = System.Drawing.Color.DarkOliveGreen;
+this.Text_BaudRate.BorderStyle = System.Windows.Forms.BorderStyle.None;
+this.Text_BaudRate.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Text_BaudRate.ForeColor = System.Drawing.Color.White;
+this.Text_BaudRate.Location = new System.Drawing.Point(158, 469);
+this.Text_BaudRate.MaxLength = 6;
+this.Text_BaudRate.Name = "Text_BaudRate";
+this.Text_BaudRate.Size = new System.Drawing.Size(73, 14);
+this.Text_BaudRate.TabIndex = 81;
+this.Text_BaudRate.Text = "115200";
+this.Text_BaudRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+this.Text_BaudRate.TextChanged += new System.EventHandler(this.Text_BaudRate_TextChanged);
+// 
+// Back_BaudRate
+// 
+this.Back_BaudRate.BackColor = System.Drawing.Color.White;
+this.Back_BaudRate.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_BaudRate.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Back_BaudRate.Location = new System.Drawing.Point(156, 449);
+this.Back_BaudRate.Name = "Back_BaudRate";
+this.Back_BaudRate.Size = new System.Drawing.Size(77, 40);
+this.Back_BaudRate.TabIndex = 56;
+this.Back_BaudRate.Text = "波特率";
+this.Back_BaudRate.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+this.Back_BaudRate.MouseLeave += new System.EventHandler(this.Back_BaudRate_MouseLeave);
+this.Back_BaudRate.MouseHover += new System.EventHandler(this.Back_BaudRate_MouseHover);
+// 
+// SerialPort
+// 
+this.SerialPort.BackColor = System.Drawing.Color.DarkOliveGreen;
+this.SerialPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+this.SerialPort.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+this.SerialPort.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.SerialPort.ForeColor = System.Drawing.Color.White;
+this.SerialPort.FormattingEnabled = true;
+this.SerialPort.IntegralHeight = false;
+this.SerialPort.Location = new System.Drawing.Point(65, 465);
+this.SerialPort.MaxDropDownItems = 5;
+this.SerialPort.Name = "SerialPort";
+this.SerialPort.Size = new System.Drawing.Size(75, 23);
+this.SerialPort.TabIndex = 55;
+this.SerialPort.SelectedIndexChanged += new System.EventHandler(this.SerialPort_SelectedIndexChanged);
+this.SerialPort.Click += new System.EventHandler(this.SerialPort_Click);
+// 
+// Back_SerialPort
+// 
+this.Back_SerialPort.BackColor = System.Drawing.Color.White;
+this.Back_SerialPort.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+this.Back_SerialPort.ForeColor = System.Drawing.Color.DarkOliveGreen;
+this.Back_SerialPort.Location = new System.Drawing.Point(64, 449);
+this.Back_SerialPort.Name = "Back_SerialPort";
+this.Back_SerialPort.Size = new System.Drawing.Size(77, 40);
+this.Back_SerialPort.TabIndex = 54;
+this.Back_SerialPort.Text = "串行端口";
+this.Back_SerialPort.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+this.Back_SerialPort.MouseLeave += new System.EventHandler(this.Back_SerialPort_MouseLeave);
+this.Back_SerialPort.MouseHover += new System.EventHandler(this.Back_SerialPort_MouseHover);
+// 
+// groupBox1
+// 
+this.groupBox1.Controls.Add(this.Text_PCH22);
+this.groupBox1.Controls.Add(this.label63);
+this.groupBox1.Controls.Add(this.Index_PCH22);
+this.groupBox1.Controls.Add(this.VSB_PCH22);
+this.groupBox1.Controls.Add(this.Text_PCH21);
+this.groupBox1.Controls.Add(this.label65);
+this.groupBox1.Controls.Add(this.Index_PCH21);
+this.groupBox1.Controls.Add(this.VSB_PCH21);
+this.groupBox1.Controls.Add(this.Text_PCH24);
+this.groupBox1.Controls.Add(this.Text_PCH23);
+this.groupBox1.Controls.Add(this.label67);
+this.groupBox1.Controls.Add(this.Index_PCH24);
+this.groupBox1.Controls.Add(this.label69);
+this.groupBox1.Controls.Add(this.Index_PCH23);
+this.groupBox1.Controls.Add(this.Back_PCH21);
+this.groupBox1.Controls.Add(this.Back_PCH22);
+this.groupBox1.Controls.Add(this.VSB_PCH23);
+this.groupBox1.Controls.Add(this.Back_PCH23);
+this.groupBox1.Controls.Add(this.VSB_PCH24);
+this.groupBox1.Controls.Add(this.Back_PCH24);
+this.groupBox1.Controls.Add(this.Text_PCH12);
+this.groupBox1.Controls.Add(this.label31);
+this.groupBox1.Controls.Add(this.Index_PCH12);
+this.groupBox1.Controls.Add(this.VSB_PCH12);
+this.groupBox1.Controls.Add(this.Text_PCH11);
+this.groupBox1.Controls.Add(this.label35);
+this.groupBox1.Controls.Add(this.Index_PCH11);
+this.groupBox1.Controls.Add(this.VSB_PCH11);
+this.groupBox1.Controls.Add(this.Text_PCH20);
+this.groupBox1.Controls.Add(this.Text_PCH19);
+this.groupBox1.Controls.Add(this.Text_PCH18);
+this.groupBox1.Controls.Add(this.Text_PCH17);
+this.groupBox1.Controls.Add(this.Text_PCH16);
+this.groupBox1.Controls.Add(this.Text_PCH15);
+this.groupBox1.Controls.Add(this.Text_PCH14);
+this.groupBox1.Controls.Add(this.Text_PCH13);
+this.groupBox1.Controls.Add(this.label37);
+this.groupBox1.Controls.Add(this.Index_PCH20);
+this.groupBox1.Controls.Add(this.label39);
+this.groupBox1.Controls.Add(this.Index_PCH19);
+this.groupBox1.Controls.Add(this.label41);
+this.groupBox1.Controls.Add(this.Index_PCH18);
+this.groupBox1.Controls.Add(this.label43);
+this.groupBox1.Controls.Add(this.Index_PCH17);
+this.groupBox1.Controls.Add(this.label45);
+this.groupBox1.Controls.Add(this.Index_PCH16);
+this.groupBox1.Controls.Add(this.label47);
+this.groupBox1.Controls.Add(this.Index_PCH15);
+this.groupBox1.Controls.Add(this.label49);
+this.groupBox1.Controls.Add(this.Index_PCH14);
+this.groupBox1.Controls.Add(this.label51);
+this.groupBox1.Controls.Add(this.Index_PCH13);
+this.groupBox1.Controls.Add(this.Back_PCH11);
+this.groupBox1.Controls.Add(this.Back_PCH12);
+this.groupBox1.Controls.Add(this.VSB_PCH13);
+this.groupBox1.Controls.Add(this.Back_PCH13);
+this.groupBox1.Controls.Add(this.VSB_PCH14);
+this.groupBox1.Controls.Add(this.Back_PCH14);
+this.groupBox1.Controls.Add(this.VSB_PCH15);
+this.groupBox1.Controls.Add(this.Back_PCH15);
+this.groupBox1.Controls.Add(this.VSB_PCH16);
+this.groupBox1.Controls.Add(this.Back_PCH16);
+this.groupBox1.Controls.Add(this.VSB_PCH17);
+this.groupBox1.Controls.Add(this.Back_PCH17);
+this.groupBox1.Controls.Add(this.VSB_PCH18);
+this.groupBox1.Controls.Add(this.Back_PCH18);
+this.groupBox1.Controls.Add(this.VSB_PCH19);
+this.groupBox1.Controls.Add(this.Back_PCH19);
+this.groupBox1.Controls.Add(this.VSB_PCH20);
+this.groupBox1.Controls.Add(this.Back_PCH20);
+this.groupBox1.Controls.Add(this.Text_PCH2);
+this.groupBox1.Controls.Add(this.label2);
+this.groupBox1.Controls.Add(this.Index_PCH2);
+this.groupBox1.Controls.Add(this.VSB_PCH2);
+this.groupBox1.Controls.Add(this.Text_PCH1);
+this.groupBox1.Controls.Add(this.label1);
+this.groupBox1.Controls.Add(this.Index_PCH1);
+this.groupBox1.Controls.Add(this.VSB_PCH1);
+this.groupBox1.Controls.Add(this.Text_PCH10);
+this.groupBox1.Controls.Add(this.Text_PCH9);
+this.groupBox1.Controls.Add(this.Text_PCH8);
+this.groupBox1.Controls.Add(this.Text_PCH7);
+this.groupBox1.Controls.Add(this.Text_PCH6);
+this.groupBox1.Controls.Add(this.Text_PCH5);
+this.groupBox1.Controls.Add(this.Text_PCH4);
+this.groupBox1.Controls.Add(this.Text_PCH3);
+this.groupBox1.Controls.Add(this.label10);
+this.groupBox1.Controls.Add(this.Index_PCH10);
+this.groupBox1.Controls.Add(this.label9);
+this.groupBox1.Controls.Add(this.Index_PCH9);
+this.groupBox1.Controls.Add(this.label8);
+this.groupBox1.Controls.Add(this.Index_PCH8);
+this.groupBox1.Controls.Add(this.label7);
+this.groupBox1.Controls.Add(this.Index_PCH7);
+this.groupBox1.Controls.Add(this.label6);
+this.groupBox1.Controls.Add(this.Index_PCH6);
+this.groupBox1.Controls.Add(this.label5);
+this.groupBox1.Controls.Add(this.Index_PCH5);
+this.groupBox1.Controls.Add(this.label4);
+this.groupBox1.Controls.Add(this.Index_PCH4);
+this.groupBox1.Controls.Add(this.label3);
+this.groupBox1.Controls.Add(this.Index_PCH3);
+this.groupBox1.Controls.Add(this.Back_PCH1);
+this.groupBox1.Controls.Add(this.Back_PCH2);
+this.groupBox1.Controls.Add(this.VSB_PCH3);
+this.groupBox1.Controls.Add(this.Back_PCH3);
+this.groupBox1.Controls.Add(this.VSB_PCH4);
+this.groupBox1.Controls.Add(this.Back_PCH4);
+this.groupBox1.Controls.Add(this.VSB_PCH5);
+this.groupBox1.Controls.Add(this.Back_PCH5);
+this.groupBox1.Controls.Add(this.VSB_PCH6);
+this.groupBox1.Controls.Add(this.Back_PCH6);
+this.groupBox1.Controls.Add(this.VSB_PCH7);
+this.groupBox1.Controls.Add(this.Back_PCH7);
+this.groupBox1.Controls.Add(this.VSB_PCH8);
+this.groupBox1.Controls.Add(this.Back_PCH8);
+this.groupBox1.Controls.Add(this.VSB_PCH9);
+this.groupBox1.Controls.Add(this.Back_PCH9);
+this.groupBox1.Controls.Add(this.VSB_PCH10);
+this.groupBox1.Controls.Add(this.Back_PCH10);
+this.groupBox1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+this.groupBox1.ForeColor = System.Drawing.Color.White;
+this.groupBox1.Location = new System.Drawing.Point(64, 34);
+this.groupBox1.Name = "groupBox1";
+this.groupBox1.Size = new System.Drawing.Size(1090, 200);
+this.groupBox1.TabIndex = 57;
+this.groupBox1.TabStop = false;
+this.groupBox1.Text = "当量位置";
+// 
+// Text_PCH22
+// 
+this.Text_PCH22.BackColor = System.Drawing.Color.White;
+this.Text_PCH22.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+this.Text_PCH22.Location = new System.Drawing.Point(959, 168);
+this.Text_PCH22.MaxLength = 3;
+this.Text_PCH22.Name = "Text_PCH22";
+this.Text_PCH22.Size = new System.Drawing.Size(28, 22);
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
         }
     }
 }
