@@ -278,8 +278,8 @@ namespace ZenvoVel {
 		}
 		/// <summary>
 		/// Baud rate change. The port is rebuilt only when the rate is in range and differs from
-		/// the current one, or the port is closed. Non-matching text is reset to BaudRateDefault first, which re-fires
-		/// this handler.
+		/// the current one, or the port is closed. Non-matching text is reset to BaudRateDefault
+		/// first, which re-fires this handler.
 		/// </summary>
 		private void Text_BaudRate_TextChanged(object sender, System.EventArgs e) {
 			if (!regex.IsMatch(Text_BaudRate.Text)) {
