@@ -408,7 +408,7 @@ namespace ZenvoVel.Tests
             {
                 var cases = new[]
                 {
-                    ("Text_ID", "127", "1"), ("Text_ID", "x", "1"), ("Text_ID", "126", "126"),
+                    ("Text_ID", "127", "1"), ("Text_ID", "x", "1"), ("Text_ID", "1.5", "1"), ("Text_ID", "126", "126"),
                     ("Text_LimitedT", "101", "80"), ("Text_LimitedT", "100", "100"), ("Text_LimitedT", "", ""),
                     ("Text_UnderV", "131", "50"), ("Text_UnderV", "130", "130"),
                     ("Text_OverV", "200", "130"), ("Text_OverV", "a", "130"),

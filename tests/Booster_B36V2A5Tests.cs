@@ -69,6 +69,8 @@ namespace ZenvoVel.Tests
                 Assert.Equal("115200", b.Text("Text_BaudRate"));
                 Assert.Equal(115200, com.BaudRate);
                 Assert.False(On(b, "Button_Send"));
+                b.Type("Text_BaudRate", "1.5");    // a decimal is no rate either
+                Assert.Equal("115200", b.Text("Text_BaudRate"));
                 b.Type("Text_BaudRate", "600");    // below 1200: the port stays, Connect refuses
                 b.Board.Clear();
                 b.Click("Button_Connect");
